@@ -1,0 +1,101 @@
+using System;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+[Serializable]
+public class Colis : MonoBehaviour
+{
+    public Colis()
+    {
+    }
+    public virtual void Start()
+    {
+    }
+    
+    public virtual void Update()
+    {
+    }
+    
+    /// <summary>
+    /// This one script is used on the Trash, Suma1, Suma2 and Equipo1 slots, and it branches on the
+    /// name of the slot object. Any object tagged Objeto that overlaps a slot is reported to INICIO
+    /// through static fields.
+    /// </summary>
+    public virtual void OnTriggerStay(Collider Col)
+    {
+        //Si colisionas con objetos cada minigame se guarda el gameObject en una variable que se lee para checkear.
+        //Trash = Tirar
+        if (Col.tag == "Objeto" && gameObject.name == "Trash")
+        {
+            ((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).enabled = true;
+            // While an item overlaps the trash slot, its sprite is shown and Eliminar is raised.
+            INICIO.Eliminar = true;
+        }
+        if (Col.tag == "Objeto" && gameObject.name == "Suma1")
+        {
+            INICIO.Suma1 = Col.gameObject;
+        }
+        else
+        {
+            if (Col.tag == "Objeto" && gameObject.name == "Suma2")
+            {
+                INICIO.Suma2 = Col.gameObject;
+            }
+            else
+            {
+                // On any slot other than Suma1 and Suma2, this branch runs for any collider,
+                // tagged or not. Equipo1 is filled only when it is empty, so the first item in
+                // keeps the slot.
+                if (INICIO.Equipo1 == null)
+                {
+                    if (Col.tag == "Objeto" && gameObject.name == "Equipo1")
+                    {
+                        INICIO.Equipo1 = Col.gameObject;
+                    }
+                }
+                else
+                {
+                    // While Equipo1 is held, a different collider touching this slot takes the
+                    // slot, and that collider is moved to PosIniX, PosIniY.
+                    if (((UnityEngine.Object) Col).name != ((UnityEngine.Object) INICIO.Equipo1).name)
+                    {
+                        INICIO.Equipo1 = Col.gameObject;
+                        Vector3 b = Col.transform.position;
+                        b.x = INICIO.PosIniX;
+                        Col.transform.position = b;
+                        Vector3 d = Col.transform.position;
+                        d.y = INICIO.PosIniY;
+                        Col.transform.position = d;
+                    }
+                }
+            }
+        }
+    }
+    
+    public virtual void OnTriggerExit(Collider Col)
+    {
+        // Eliminar is cleared when anything leaves any slot, not only when something leaves the
+        // trash slot.
+        INICIO.Eliminar = false;
+        if (gameObject.name == "Trash")
+        {
+            ((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).enabled = false;
+        }
+        if (gameObject.name == "Suma1")
+        {
+            INICIO.Suma1 = null;
+        }
+        if (gameObject.name == "Suma2")
+        {
+            INICIO.Suma2 = null;
+        }
+        if (gameObject.name == "Equipo1")
+        {
+            INICIO.Equipo1 = null;
+        }
+    }
+    
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,45 @@
+using System;
+using UnityEngine;
+
+//COLISION DE OBJETOS COGIDOS.---------------------
+[Serializable]
+public class ColisEqui : MonoBehaviour
+{
+    public ColisEqui()
+    {
+    }
+    public virtual void Start()
+    {
+    }
+    
+    public virtual void Update()
+    {
+    }
+    
+    /// <summary>
+    /// Any collider other than the equipped item that touches this trigger sends the equipped item
+    /// back to PosIniX, PosIniY.
+    /// </summary>
+    public virtual void OnTriggerStay(Collider Col)
+    {
+        // Comparing by name means an object with the same name as the equipped item does not count
+        // as a different one.
+        if (INICIO.Equipo1 != null && ((UnityEngine.Object) Col).name != ((UnityEngine.Object) INICIO.Equipo1).name)
+        {
+            Vector3 b = INICIO.Equipo1.transform.position;
+            b.x = INICIO.PosIniX;
+            INICIO.Equipo1.transform.position = b;
+            Vector3 d = INICIO.Equipo1.transform.position;
+            d.y = INICIO.PosIniY;
+            INICIO.Equipo1.transform.position = d;
+        }
+    }
+    
+    public virtual void OnTriggerExit(Collider Col)
+    {
+    }
+    
+    public virtual void Main()
+    {
+    }
+}

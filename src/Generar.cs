@@ -1,0 +1,62 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+/// <summary>
+/// Spawns Objetivo at this object's position with identity rotation. Behaviour depends on the exact
+/// GameObject name.
+/// </summary>
+[Serializable]
+public class Generar : MonoBehaviour
+{
+    public GameObject Objetivo;
+
+    private Quaternion rot;
+
+    public Generar()
+    {
+        rot = Quaternion.identity;
+    }
+
+    public virtual new void Update()
+    {
+        object obj = true;
+        // "VIDEO" spawns once and then deactivates itself, which stops its Update.
+        if (base.gameObject.name == "VIDEO"){
+            var gameObject = (GameObject)UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
+            base.gameObject.SetActive( false);
+        }
+        // Only "GeneraCandado" reacts. It spawns a child and clears GeneCand, giving one spawn
+        // each time the flag is raised.
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(INICIO.GeneCand, obj)){
+            if (!(base.gameObject.name != "GeneraCandado")){
+                var gameObject2 = (GameObject)UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
+                gameObject2.transform.parent = base.gameObject.transform;
+                INICIO.GeneCand = false;
+            }
+        }
+        // "Golpes1" spawns a child on every Update while active and also clears GeneCand.
+        if (base.gameObject.name == "Golpes1"){
+            var gameObject3 = (GameObject)UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
+            gameObject3.transform.parent = base.gameObject.transform;
+            INICIO.GeneCand = false;
+        }
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(INICIO.GeneCand2, obj)){
+            // Same one-shot pattern as above, on GeneCand2 for "GeneraCandado2".
+            if (!(base.gameObject.name != "GeneraCandado2")){
+                var gameObject4 = (GameObject)UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
+                gameObject4.transform.parent = base.gameObject.transform;
+                INICIO.GeneCand2 = false;
+            }
+        }
+        // "child" spawns once and then destroys only this component. The GameObject stays.
+        if (base.gameObject.name == "child"){
+            var gameObject5 = (GameObject)UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
+            UnityEngine.Object.Destroy(this);
+        }
+    }
+
+    public virtual new void Main()
+    {
+    }
+}

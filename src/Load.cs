@@ -1,0 +1,58 @@
+using System;
+using UnityEngine;
+using System.Collections;
+using System.IO;
+using Object = UnityEngine.Object;
+using Random = UnityEngine.Random;
+
+[Serializable]
+public class Load : MonoBehaviour
+{
+	public bool LOAD;
+	public string Escene;
+	public GameObject Carg;
+	[NonSerialized]
+	public static int Ancho;
+	[NonSerialized]
+	public static int Alto;
+	private string Ruta;
+	public virtual System.Collections.IEnumerator Start()
+	{
+		// The fixed 1136x640 size is kept in static fields for other scripts to read.
+		Ancho = 1136;
+		Alto = 640;
+		Screen.SetResolution(1136, 640, true);
+		yield return new WaitForSeconds((float)1);
+		Ruta = Path.Combine(Application.persistentDataPath, "sth/");
+		((Animator)GetComponent(typeof(Animator))).enabled = true;
+	}
+	public virtual void Update()
+	{
+		var True = true;
+		// Each frame where LOAD is true starts another carga. LOAD is cleared only after about 2.2
+		// seconds.
+		if (LOAD == True)
+		{
+			StartCoroutine(carga());
+		}
+	}
+	public virtual IEnumerator carga()
+	{
+		INICIO.FirstLoad = true;
+		INICIO.Cargar = true;
+		yield return new WaitForSeconds((float)1);
+		Screen.SetResolution(1136, 640, true);
+		yield return new WaitForSeconds(0.1f);
+		Carg.SetActive(true);
+		// -1 equals SleepTimeout.NeverSleep, which keeps the screen on while loading.
+		Screen.sleepTimeout = -1;
+		yield return new WaitForSeconds(1.1f);
+		INICIO.async = Application.LoadLevelAsync(Escene);
+		LOAD = false;
+		// Destroying this object also stops its coroutines after the load has started.
+		Destroy(gameObject);
+	}
+	public virtual void Main()
+	{
+	}
+}

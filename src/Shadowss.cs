@@ -1,0 +1,38 @@
+using System;
+[Serializable]
+
+public class Shadowss : UnityEngine.MonoBehaviour
+{
+    public UnityEngine.GameObject HD1s;
+
+    public UnityEngine.GameObject HD2s;
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        // Medicina2 at 1 swaps HD1s for HD2s and 0 swaps back; other values leave both as they
+        // are.
+        if (INICIO.Medicina2 == 1)
+        {
+            HD1s.SetActive(false);
+            HD2s.SetActive(true);
+        }
+
+        if (INICIO.Medicina2 == 0)
+        {
+            HD1s.SetActive(true);
+            HD2s.SetActive(false);
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+
+    public Shadowss()
+    {
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+[Serializable]
+
+public class SpriteHand : UnityEngine.MonoBehaviour
+{
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+
+    public SpriteHand()
+    {
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class error : MonoBehaviour
+{
+    public virtual new void Start()
+    {
+    }
+
+    /// <summary>
+    /// Copies INICIO.error into this object's TextMesh each frame. A TextMesh component is
+    /// required.
+    /// </summary>
+    public virtual new void Update()
+    {
+        ((TextMesh)GetComponent(typeof(TextMesh))).text = INICIO.error;
+    }
+
+    public virtual new void Main()
+    {
+    }
+}

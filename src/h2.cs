@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class h2 : MonoBehaviour
+{
+    public virtual new void Start()
+    {
+    }
+
+    /// <summary>
+    /// Shows INICIO.h2 on this TextMesh each frame. Idioma writes the text.
+    /// </summary>
+    public virtual new void Update()
+    {
+        ((TextMesh)GetComponent(typeof(TextMesh))).text = INICIO.h2;
+    }
+
+    public virtual new void Main()
+    {
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class h3 : MonoBehaviour
+{
+    public virtual new void Start()
+    {
+    }
+
+    /// <summary>
+    /// Shows INICIO.h3 on this TextMesh each frame. Idioma writes the text.
+    /// </summary>
+    public virtual new void Update()
+    {
+        ((TextMesh)GetComponent(typeof(TextMesh))).text = INICIO.h3;
+    }
+
+    public virtual new void Main()
+    {
+    }
+}
