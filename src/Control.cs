@@ -247,7 +247,7 @@ public class Control : MonoBehaviour
 	
 	/// <summary>
 	/// Runs every physics step for each overlapping trigger. Triggers are matched by name, and
-	/// Contacto is ignored.
+	/// Contacto only marks ground contact.
 	/// </summary>
 	void OnTriggerStay(Collider other)
     {
@@ -287,10 +287,13 @@ public class Control : MonoBehaviour
 			
             if (other.name == "Nosalto") INICIO.Nosalto = true;
 
+            if (other.name == "Subir") INICIO.Subir = true;
+
             if (other.name == "Clown")INICIO.INTER[41] = 1; 
 			
 		   
 		}    
+		else INICIO.CONTACTO = true;
 	}
 	
 	/// <summary>
@@ -304,6 +307,7 @@ public class Control : MonoBehaviour
         INICIO.Agua = false;
         INICIO.SueloPisa = 0f;
         INICIO.Nosalto = false;
+        INICIO.CONTACTO = false;
     }
 		
 }

@@ -35,11 +35,11 @@ public class Generar : MonoBehaviour
                 INICIO.GeneCand = false;
             }
         }
-        // "Golpes1" spawns a child on every Update while active and also clears GeneCand.
-        if (base.gameObject.name == "Golpes1"){
+        // "Golpes1" spawns a child each time GeneCand3 is raised and clears it.
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(INICIO.GeneCand3, obj) && base.gameObject.name == "Golpes1"){
             var gameObject3 = (GameObject)UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
             gameObject3.transform.parent = base.gameObject.transform;
-            INICIO.GeneCand = false;
+            INICIO.GeneCand3 = false;
         }
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(INICIO.GeneCand2, obj)){
             // Same one-shot pattern as above, on GeneCand2 for "GeneraCandado2".

@@ -15,6 +15,11 @@ public class Load : MonoBehaviour
 	public static int Ancho;
 	[NonSerialized]
 	public static int Alto;
+	// Speed factors of toque's movement arrows.
+	[NonSerialized]
+	public static float arrowangle;
+	[NonSerialized]
+	public static float speedrun;
 	private string Ruta;
 	public virtual System.Collections.IEnumerator Start()
 	{

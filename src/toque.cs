@@ -324,86 +324,83 @@ public partial class toque : MonoBehaviour
 												// COLISION is the object the player is standing at;
 												// each pickup needs both the tapped part and that
 												// object to match by name.
-												if (FirstPersonControl.COLISION != null)
+												if (Control.COLISION != null)
 												{
-													if (hitInfo.collider.gameObject.name == "Dinam" && INICIO.Equipo1.name == "Mechero" && FirstPersonControl.COLISION.name == "Dina")
+													if (hitInfo.collider.gameObject.name == "Dinam" && INICIO.Equipo1.name == "Mechero" && Control.COLISION.name == "Dina")
 													{
 														Genera();
 														Espera2();
-														UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
+														UnityEngine.Object.Destroy(Control.COLISION);
 													}
-													if (hitInfo.collider.gameObject.name == "Bomba" && INICIO.Equipo1.name == "Dinamita" && FirstPersonControl.COLISION.name == "BombaOn")
+													if (hitInfo.collider.gameObject.name == "Bomba" && INICIO.Equipo1.name == "Dinamita" && Control.COLISION.name == "BombaOn")
 													{
 														Genera();
 														INICIO.Dinamita = 2;
 														INICIO.Bomba = 1;
-														UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
+														UnityEngine.Object.Destroy(Control.COLISION);
 													}
-													if (hitInfo.collider.gameObject.name == "PolvoraCoger" && FirstPersonControl.COLISION.name == "Polvora")
+													if (hitInfo.collider.gameObject.name == "PolvoraCoger" && Control.COLISION.name == "Polvora")
 													{
 														Genera();
 														INICIO.Polvora = 1;
-														UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
+														UnityEngine.Object.Destroy(Control.COLISION);
 													}
-													if (hitInfo.collider.gameObject.name == "TrapoCoger" && FirstPersonControl.COLISION.name == "Trapo")
+													if (hitInfo.collider.gameObject.name == "TrapoCoger" && Control.COLISION.name == "Trapo")
 													{
 														Genera();
 														INICIO.Trapo = 1;
-														UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
+														UnityEngine.Object.Destroy(Control.COLISION);
 													}
-													if (hitInfo.collider.gameObject.name == "MedicinaCoge" && FirstPersonControl.COLISION.name == "Medicina")
+													if (hitInfo.collider.gameObject.name == "MedicinaCoge" && Control.COLISION.name == "Medicina")
 													{
 														Genera();
 														INICIO.Medicina = 1;
-														UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
+														UnityEngine.Object.Destroy(Control.COLISION);
 													}
-													if (hitInfo.collider.gameObject.name == "MedicinaCoge2" && FirstPersonControl.COLISION.name == "Medicina2")
+													if (hitInfo.collider.gameObject.name == "MedicinaCoge2" && Control.COLISION.name == "Medicina2")
 													{
 														Genera();
 														INICIO.Medicina2 = 1;
-														UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
+														UnityEngine.Object.Destroy(Control.COLISION);
 													}
-													if (hitInfo.collider.gameObject.name == "MedicinaCoge3" && FirstPersonControl.COLISION.name == "Medicina3")
+													if (hitInfo.collider.gameObject.name == "MedicinaCoge3" && Control.COLISION.name == "Medicina3")
 													{
 														Genera();
 														INICIO.Medicina3 = 1;
-														UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
+														UnityEngine.Object.Destroy(Control.COLISION);
 													}
-													if (hitInfo.collider.gameObject.name == "MedicinaCoge4" && FirstPersonControl.COLISION.name == "Medicina4")
+													if (hitInfo.collider.gameObject.name == "MedicinaCoge4" && Control.COLISION.name == "Medicina4")
 													{
 														Genera();
 														INICIO.Medicina4 = 1;
-														UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
+														UnityEngine.Object.Destroy(Control.COLISION);
 													}
-													// Unlike the other pickups, FuseCoge sets Fuse and
-													// destroys COLISION even when COLISION is not
-													// "Fuse"; only Genera depends on the name.
 													if (hitInfo.collider.gameObject.name == "FuseCoge")
 													{
-														if (FirstPersonControl.COLISION.name == "Fuse")
+														if (Control.COLISION.name == "Fuse")
 														{
 															Genera();
+															INICIO.Fuse = 1;
+															UnityEngine.Object.Destroy(Control.COLISION);
 														}
-														INICIO.Fuse = 1;
-														UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
 													}
-													if (hitInfo.collider.gameObject.name == "LinternaCoge" && FirstPersonControl.COLISION.name == "Linterna")
+													if (hitInfo.collider.gameObject.name == "LinternaCoge" && Control.COLISION.name == "Linterna")
 													{
 														Genera();
 														INICIO.Linterna = 1;
-														UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
+														UnityEngine.Object.Destroy(Control.COLISION);
 													}
-													if (hitInfo.collider.gameObject.name == "PilasCoge" && FirstPersonControl.COLISION.name == "Pilas")
+													if (hitInfo.collider.gameObject.name == "PilasCoge" && Control.COLISION.name == "Pilas")
 													{
 														Genera();
 														INICIO.Pilas = 1;
-														UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
+														UnityEngine.Object.Destroy(Control.COLISION);
 													}
-													if (hitInfo.collider.gameObject.name == "TuboCarCoger" && FirstPersonControl.COLISION.name == "TuboCar")
+													if (hitInfo.collider.gameObject.name == "TuboCarCoger" && Control.COLISION.name == "TuboCar")
 													{
 														Genera();
 														INICIO.TuboCar = 1;
-														UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
+														UnityEngine.Object.Destroy(Control.COLISION);
 													}
 													// Pickups in dark areas need the light on
 													// (INICIO.LinON); with the light off a dark-area
@@ -412,11 +409,11 @@ public partial class toque : MonoBehaviour
 													{
 														if (INICIO.LinON == flag)
 														{
-															if (FirstPersonControl.COLISION.name == "Fuse")
+															if (Control.COLISION.name == "Fuse")
 															{
 																Genera();
 																INICIO.Fuse = 1;
-																UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
+																UnityEngine.Object.Destroy(Control.COLISION);
 															}
 														}
 														else
@@ -428,11 +425,11 @@ public partial class toque : MonoBehaviour
 													{
 														if (INICIO.LinON == flag)
 														{
-															if (FirstPersonControl.COLISION.name == "Dinamita")
+															if (Control.COLISION.name == "Dinamita")
 															{
 																Genera();
 																INICIO.Dinamita = 1;
-																UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
+																UnityEngine.Object.Destroy(Control.COLISION);
 															}
 														}
 														else
@@ -440,21 +437,21 @@ public partial class toque : MonoBehaviour
 															ErrorMSG();
 														}
 													}
-													if (hitInfo.collider.gameObject.name == "MaskCoger" && FirstPersonControl.COLISION.name == "Mask")
+													if (hitInfo.collider.gameObject.name == "MaskCoger" && Control.COLISION.name == "Mask")
 													{
 														Genera();
 														INICIO.Mascara = 1;
-														UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
+														UnityEngine.Object.Destroy(Control.COLISION);
 													}
 													if (hitInfo.collider.gameObject.name == "Llave2Coger")
 													{
 														if (INICIO.LinON == flag)
 														{
-															if (FirstPersonControl.COLISION.name == "Llave2")
+															if (Control.COLISION.name == "Llave2")
 															{
 																Genera();
 																INICIO.Llave2 = 1;
-																UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
+																UnityEngine.Object.Destroy(Control.COLISION);
 															}
 														}
 														else
@@ -466,11 +463,11 @@ public partial class toque : MonoBehaviour
 													{
 														if (INICIO.LinON == flag)
 														{
-															if (FirstPersonControl.COLISION.name == "Guantes")
+															if (Control.COLISION.name == "Guantes")
 															{
 																Genera();
 																INICIO.Guantes = 1;
-																UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
+																UnityEngine.Object.Destroy(Control.COLISION);
 															}
 														}
 														else
@@ -482,11 +479,11 @@ public partial class toque : MonoBehaviour
 													{
 														if (INICIO.LinON == flag)
 														{
-															if (FirstPersonControl.COLISION.name == "Tubo")
+															if (Control.COLISION.name == "Tubo")
 															{
 																Genera();
 																INICIO.Tubo = 1;
-																UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
+																UnityEngine.Object.Destroy(Control.COLISION);
 															}
 														}
 														else
@@ -498,11 +495,11 @@ public partial class toque : MonoBehaviour
 													{
 														if (INICIO.LinON == flag)
 														{
-															if (FirstPersonControl.COLISION.name == "Llave3")
+															if (Control.COLISION.name == "Llave3")
 															{
 																Genera();
 																INICIO.Llave3 = 1;
-																UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
+																UnityEngine.Object.Destroy(Control.COLISION);
 															}
 														}
 														else
@@ -514,11 +511,11 @@ public partial class toque : MonoBehaviour
 													{
 														if (INICIO.LinON == flag)
 														{
-															if (FirstPersonControl.COLISION.name == "Llave4")
+															if (Control.COLISION.name == "Llave4")
 															{
 																Genera();
 																INICIO.Llave4 = 1;
-																UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
+																UnityEngine.Object.Destroy(Control.COLISION);
 															}
 														}
 														else
@@ -530,11 +527,11 @@ public partial class toque : MonoBehaviour
 													{
 														if (INICIO.LinON == flag)
 														{
-															if (FirstPersonControl.COLISION.name == "Llave5")
+															if (Control.COLISION.name == "Llave5")
 															{
 																Genera();
 																INICIO.Llave5 = 1;
-																UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
+																UnityEngine.Object.Destroy(Control.COLISION);
 															}
 														}
 														else
@@ -546,11 +543,11 @@ public partial class toque : MonoBehaviour
 													{
 														if (INICIO.LinON == flag)
 														{
-															if (FirstPersonControl.COLISION.name == "Barra")
+															if (Control.COLISION.name == "Barra")
 															{
 																Genera();
 																INICIO.Barra = 1;
-																UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
+																UnityEngine.Object.Destroy(Control.COLISION);
 															}
 														}
 														else
@@ -608,12 +605,12 @@ public partial class toque : MonoBehaviour
 													{
 														if (INICIO.LinON == flag)
 														{
-															if (FirstPersonControl.COLISION.name == "Bombar")
+															if (Control.COLISION.name == "Bombar")
 															{
 																Genera();
 																INICIO.Dinamita = 2;
 																INICIO.INTER[26] = 1;
-																UnityEngine.Object.Destroy(FirstPersonControl.COLISION);
+																UnityEngine.Object.Destroy(Control.COLISION);
 															}
 														}
 														else
@@ -623,25 +620,25 @@ public partial class toque : MonoBehaviour
 													}
 													// Putting the rag bottle into the fire sets
 													// GarrafaTrapo to 2 and empties the hand.
-													if (hitInfo.collider.gameObject.name == "FireOn" && FirstPersonControl.COLISION.name == "Fire" && INICIO.Equipo1.name == "GarrafaTrapo")
+													if (hitInfo.collider.gameObject.name == "FireOn" && Control.COLISION.name == "Fire" && INICIO.Equipo1.name == "GarrafaTrapo")
 													{
 														INICIO.GarrafaTrapo = 2;
 														INICIO.Equipo1 = null;
 													}
-													if (INICIO.Equipo1 != null && hitInfo.collider.gameObject.name == "GarrafaMecha" && INICIO.Equipo1.name == "Mechero" && FirstPersonControl.COLISION.name == "Fire")
+													if (INICIO.Equipo1 != null && hitInfo.collider.gameObject.name == "GarrafaMecha" && INICIO.Equipo1.name == "Mechero" && Control.COLISION.name == "Fire")
 													{
 														INICIO.GarrafaTrapo = 3;
 													}
 												}
 												// The elevator button shows Error2 until Fuse is 2;
 												// once Fuse is 2 it fades out instead.
-												if (FirstPersonControl.COLISION != null && FirstPersonControl.COLISION.tag == "AscensorOK" && hitInfo.collider.gameObject.name == "BotonAscensor" && INICIO.Fuse != 2)
+												if (Control.COLISION != null && Control.COLISION.tag == "AscensorOK" && hitInfo.collider.gameObject.name == "BotonAscensor" && INICIO.Fuse != 2)
 												{
 													INICIO.RETARD = true;
 													INICIO.Error2 = flag;
 													return;
 												}
-												else if (FirstPersonControl.COLISION != null && FirstPersonControl.COLISION.tag == "AscensorOK" && hitInfo.collider.gameObject.name == "BotonAscensor" && INICIO.Fuse == 2)
+												else if (Control.COLISION != null && Control.COLISION.tag == "AscensorOK" && hitInfo.collider.gameObject.name == "BotonAscensor" && INICIO.Fuse == 2)
 												{
 													Genera();
 													INICIO.FADES = flag;
@@ -907,12 +904,10 @@ public partial class toque : MonoBehaviour
 												{
 													INICIO.SPEED = Load.speedrun;
 												}
-												// Both tests below have the same 280..300 window, so
-												// the /1.9 branch never runs here. Outside 280..300,
-												// SPEED falls back to Load.speedrun. Example:
-												// arrowangle 6 at a pitch of 290 gives SPEED 2 and
-												// an animator speed of 3.
-												if (z > 280f && z < 300f)
+												// As for front-right: 300..320 gives /3 and 280..300
+												// gives /1.9; outside both, SPEED falls back to
+												// Load.speedrun.
+												if (z > 300f && z < 320f)
 												{
 													INICIO.SPEED = Load.arrowangle / 3f;
 													Arrows.GetComponent<Animator>().speed = Load.arrowangle / 2f;
