@@ -57,7 +57,7 @@ public static class Anfitrion
         return false;
     }
 
-    /// <summary>Holds a stick (walk 0, aim 1, zone 2) at an offset from -1 to 1 on each axis, then lets it go.</summary>
+    /// <summary>Puts a finger on a stick (walk 0, aim 1, zone 2), holds it at an offset from -1 to 1 on each axis, then lets it go.</summary>
     public static bool Palanca(int palanca, float x, float y, float segundos)
     {
         TouchController ctrl = UnityEngine.Object.FindObjectsOfType<TouchController>().FirstOrDefault();
@@ -65,7 +65,7 @@ public static class Anfitrion
         if (ctrl.sticks == null) Frame();
         TouchStick stick = ctrl.GetStick(palanca);
         Vector2 p = stick.center + new Vector2(x, y) * stick.radius;
-        Frame(new Touch { fingerId = 1, position = p, phase = TouchPhase.Began });
+        Frame(new Touch { fingerId = 1, position = stick.center, phase = TouchPhase.Began });
         for (int i = (int)Math.Round(segundos / Paso) - 1; i > 0; i--) Frame(new Touch { fingerId = 1, position = p, phase = TouchPhase.Moved });
         Frame(new Touch { fingerId = 1, position = p, phase = TouchPhase.Ended });
         Frame();

@@ -32,9 +32,9 @@ public static class Escenas
         return b;
     }
 
-    static GameObject Camara(string nombre, float x)
+    static GameObject Camara(string nombre, float x, float y = 0)
     {
-        GameObject c = Obj(nombre, null, x);
+        GameObject c = Obj(nombre, null, x, y);
         c.AddComponent<Camera>();
         c.AddComponent<AudioSource>();
         return c;
@@ -80,7 +80,6 @@ public static class Escenas
         player.tag = "Player";
         CapsuleCollider capsula = player.AddComponent<CapsuleCollider>();
         capsula.height = 2.14f;
-        capsula.center = new Vector3(0, 1.07f, 0);
         player.AddComponent<Rigidbody>();
         Control control = player.AddComponent<Control>();
         control.ctrl = player.AddComponent<TouchController>();
@@ -105,14 +104,15 @@ public static class Escenas
         s.isTrigger = true;
         s.size = new Vector3(400, 0.2f, 400);
 
-        // The HUD.
-        GameObject hud = Camara("HUD", 1000);
+        // The HUD, where its Sensi slider expects it: x from 106.4 to 110.3.
+        GameObject hud = Camara("HUD", 108, 100);
         ToqueSkin skin = hud.AddComponent<ToqueSkin>();
         string[] botones = { "SAVE", "LOAD", "OK", "KO", "BAJA", "SUBE", "Hand", "BotonInventario", "LinternaBaterias", "MASKo", "Medicina", "Exit", "OPT", "OPTko" };
-        for (int i = 0; i < botones.Length; i++) Boton(botones[i], hud, -8 + 4 * (i % 5), 5 - 1.2f * (i / 5));
+        for (int i = 0; i < botones.Length; i++) Boton(botones[i], hud, -8 + 4 * (i % 5), 5.2f - 1.1f * (i / 5));
+        Boton("Sensi", hud, 0, 2);
         GameObject.Find("HUD/LinternaBaterias").AddComponent<AudioSource>();
         skin.EXERROR = Obj("EXERROR", hud, 0, 0, 0, false);
-        Boton("OKEG", skin.EXERROR, 8, 2.6f);
+        Boton("OKEG", skin.EXERROR, 8, 3);
         skin.Hand = GameObject.Find("HUD/Hand");
         skin.Error = Obj("Error", hud);
         skin.Error2 = Obj("Error2", hud);
@@ -128,7 +128,7 @@ public static class Escenas
         ToqueInvent invent = inventario.AddComponent<ToqueInvent>();
         invent.Text = Obj("Texto", inventario).AddComponent<TextMesh>();
         string[] casillas = { "Suma1", "Suma2", "Equipo1", "Trash", "Mix", "BotonInventario", "OK", "KO" };
-        for (int i = 0; i < casillas.Length; i++) Boton(casillas[i], inventario, -8 + 4 * (i % 5), 1.2f - 1.2f * (i / 5));
+        for (int i = 0; i < casillas.Length; i++) Boton(casillas[i], inventario, -4 + 4 * (i % 3), 1 - 1.2f * (i / 3));
         foreach (string casilla in casillas.Take(4))
         {
             GameObject o = GameObject.Find("Inventario/" + casilla);
