@@ -32,10 +32,13 @@ public static class Escenas
         return b;
     }
 
-    static GameObject Camara(string nombre, float x, float y = 0)
+    // The menu's camera, or with a size an orthographic one for the HUD and the inventory.
+    static GameObject Camara(string nombre, float x, float y = 0, float tamano = 0)
     {
         GameObject c = Obj(nombre, null, x, y);
-        c.AddComponent<Camera>();
+        Camera camara = c.AddComponent<Camera>();
+        camara.orthographic = tamano > 0;
+        camara.orthographicSize = tamano;
         c.AddComponent<AudioSource>();
         return c;
     }
@@ -105,7 +108,7 @@ public static class Escenas
         s.size = new Vector3(400, 0.2f, 400);
 
         // The HUD, where its Sensi slider expects it: x from 106.4 to 110.3.
-        GameObject hud = Camara("HUD", 108, 100);
+        GameObject hud = Camara("HUD", 108, 100, 6);
         ToqueSkin skin = hud.AddComponent<ToqueSkin>();
         string[] botones = { "SAVE", "LOAD", "OK", "KO", "BAJA", "SUBE", "Hand", "BotonInventario", "LinternaBaterias", "MASKo", "Medicina", "Exit", "OPT", "OPTko" };
         for (int i = 0; i < botones.Length; i++) Boton(botones[i], hud, -8 + 4 * (i % 5), 5.2f - 1.1f * (i / 5));
@@ -124,14 +127,16 @@ public static class Escenas
         skin.Objetivo = Obj("Objetivo");
 
         // The inventory.
-        GameObject inventario = Camara("Inventario", 2000);
+        GameObject inventario = Camara("Inventario", 2000, 0, 6);
         ToqueInvent invent = inventario.AddComponent<ToqueInvent>();
         invent.Text = Obj("Texto", inventario).AddComponent<TextMesh>();
         string[] casillas = { "Suma1", "Suma2", "Equipo1", "Trash", "Mix", "BotonInventario", "OK", "KO" };
         for (int i = 0; i < casillas.Length; i++) Boton(casillas[i], inventario, -4 + 4 * (i % 3), 1 - 1.2f * (i / 3));
+        // The slots sit behind the items, so a finger on an item touches the item.
         foreach (string casilla in casillas.Take(4))
         {
             GameObject o = GameObject.Find("Inventario/" + casilla);
+            o.transform.localPosition += new Vector3(0, 0, 1);
             o.GetComponent<BoxCollider>().isTrigger = true;
             o.AddComponent<Colis>();
         }

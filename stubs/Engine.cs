@@ -334,21 +334,27 @@ namespace UnityEngine
         static IEnumerable<Camera> Cameras() => SceneManager.objects.Where(o => o.activeInHierarchy)
             .SelectMany(o => o.components.OfType<Camera>()).Where(c => c.enabled && !c.destroyed);
 
-        float Tan => (float)Math.Tan(fieldOfView * Math.PI / 360);
+        public bool orthographic;
+        public float orthographicSize = 5;
+
+        // Half the view's height at depth 1, or in world units when orthographic.
+        float Tan => orthographic ? orthographicSize : (float)Math.Tan(fieldOfView * Math.PI / 360);
         float Aspect => (float)Screen.width / Screen.height;
 
         public Ray ScreenPointToRay(Vector3 point)
         {
             float x = (point.x / Screen.width * 2 - 1) * Tan * Aspect, y = (point.y / Screen.height * 2 - 1) * Tan;
-            return new Ray(transform.position, transform.rotation * new Vector3(x, y, 1));
+            return orthographic ? new Ray(transform.TransformPoint(new Vector3(x, y, 0)), transform.forward)
+                : new Ray(transform.position, transform.rotation * new Vector3(x, y, 1));
         }
 
         /// <summary>Pixels from the bottom left; z is the depth in front of the camera.</summary>
         public Vector3 WorldToScreenPoint(Vector3 position)
         {
             Vector3 local = Quaternion.Inverse(transform.rotation) * (position - transform.position);
-            return new Vector3((local.x / (local.z * Tan * Aspect) + 1) / 2 * Screen.width,
-                (local.y / (local.z * Tan) + 1) / 2 * Screen.height, local.z);
+            float depth = orthographic ? 1 : local.z;
+            return new Vector3((local.x / (depth * Tan * Aspect) + 1) / 2 * Screen.width,
+                (local.y / (depth * Tan) + 1) / 2 * Screen.height, local.z);
         }
     }
 
