@@ -6,7 +6,7 @@ using UnityEngine;
 [Serializable]
 public class TouchController : MonoBehaviour
 {
-    /// <summary>Walk 0, aim 1 and zone 2; InitController lays out any that the scene leaves out.</summary>
+    /// <summary>Walk 0, aim 1 and zone 2; InitController lays them out when the scene gives none.</summary>
     public TouchStick[] sticks;
 
     public void InitController()
