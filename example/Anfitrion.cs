@@ -35,7 +35,8 @@ public static class Anfitrion
         for (int i = (int)Math.Round(segundos / Paso); i > 0; i--) Frame();
     }
 
-    static void Frame(params Touch[] toques)
+    /// <summary>One frame with these touches on the screen.</summary>
+    public static void Frame(params Touch[] toques)
     {
         Input.touches = toques;
         SceneManager.Step(Paso);

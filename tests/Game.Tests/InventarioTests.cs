@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>Job 9: the inventory.</summary>
@@ -23,13 +22,8 @@ public class InventarioTests
     static void Toques(params (Vector3 donde, TouchPhase fase)[] toques)
     {
         Camera c = Camara.GetComponent<Camera>();
-        foreach (var (donde, fase) in toques)
-        {
-            Input.touches = new[] { new Touch { position = c.WorldToScreenPoint(donde), phase = fase } };
-            SceneManager.Step(Anfitrion.Paso);
-        }
-        Input.touches = new Touch[0];
-        SceneManager.Step(Anfitrion.Paso);
+        foreach (var (donde, fase) in toques) Anfitrion.Frame(new Touch { position = c.WorldToScreenPoint(donde), phase = fase });
+        Anfitrion.Frame();
     }
 
     // A finger on the item that slides to a point over the tray and lets go there.
