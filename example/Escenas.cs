@@ -12,6 +12,7 @@ public static class Escenas
         if (nivel == "Load") Carga();
         else if (nivel == "Menu") Menu();
         else Nivel();
+        if (nivel == "Tuto") Tutorial();
     }
 
     static GameObject Obj(string nombre, GameObject padre = null, float x = 0, float y = 0, float z = 0, bool activo = true)
@@ -166,5 +167,13 @@ public static class Escenas
         eq.Menu = Obj("Menu", ui);
 
         Obj("PuntoControl").AddComponent<PuntoControlS>();
+    }
+
+    // The tutorial's own start state and its hints t0 to t6.
+    static void Tutorial()
+    {
+        TUTORIAL tutorial = Obj("TUTORIAL").AddComponent<TUTORIAL>();
+        GameObject[] t = Imagenes("t", tutorial.gameObject, 7);
+        (tutorial.t0, tutorial.t1, tutorial.t2, tutorial.t3, tutorial.t4, tutorial.t5, tutorial.t6) = (t[0], t[1], t[2], t[3], t[4], t[5], t[6]);
     }
 }

@@ -70,7 +70,7 @@ public class Idioma : MonoBehaviour
                 INICIO.h2 = "And I will reward you with a gas mask";
                 INICIO.h3 = "I wait for you!";
             }else if (INICIO.Idioma == 1){
-                INICIO.h1 = "Si te crees muy valiente, trae su Cables2";
+                INICIO.h1 = "Si te crees muy valiente, trae su cabeza";
                 INICIO.h2 = "y te recompensaré con una máscara de gas";
                 INICIO.h3 = "Te espero!";
             }else if (INICIO.Idioma == 2){
@@ -91,7 +91,7 @@ public class Idioma : MonoBehaviour
                 INICIO.h2 = string.Empty;
                 INICIO.h3 = string.Empty;
             }else if (INICIO.Idioma == 1){
-                INICIO.h1 = "Te espero! No olvides la Cables2 de la criatura.";
+                INICIO.h1 = "Te espero! No olvides la cabeza de la criatura.";
                 INICIO.h2 = string.Empty;
                 INICIO.h3 = string.Empty;
             }else if (INICIO.Idioma == 2){

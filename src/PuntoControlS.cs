@@ -49,6 +49,9 @@ public class PuntoControlS : MonoBehaviour
     void Cargar()
     {
         Carg = true;
+        // The boot load is the first load and no other.
+        bool arranque = INICIO.FirstLoad;
+        INICIO.FirstLoad = false;
         if (!File.Exists(Archivo))
         {
             INICIO.Cargar = false;
@@ -65,7 +68,7 @@ public class PuntoControlS : MonoBehaviour
             else if (f != null && nombre != "Cargar" && nombre != "FirstLoad") f.SetValue(null, Valor(valor, f.FieldType));
         }
         // The boot load restores the state only; Load itself goes on to the menu.
-        if (INICIO.FirstLoad)
+        if (arranque)
         {
             INICIO.Cargar = false;
             Carg = false;

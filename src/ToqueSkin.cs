@@ -1879,7 +1879,7 @@ public class ToqueSkin : MonoBehaviour
 								INICIO.H = true;
 								return;
 							}
-							else if (INICIO.Habla == 2 && INICIO.EquipoON == "Cabeza" && !INICIO.H)
+							else if (INICIO.Habla == 2 && INICIO.EquipoON == "Cables2" && !INICIO.H)
 							{
 								if (INICIO.Idioma == 0)
 								{
@@ -1908,7 +1908,7 @@ public class ToqueSkin : MonoBehaviour
 								INICIO.MasLee = false;
 								return;
 							}
-							else if (INICIO.Habla == 2 && !INICIO.H && INICIO.EquipoON != "Cabeza")
+							else if (INICIO.Habla == 2 && !INICIO.H && INICIO.EquipoON != "Cables2")
 							{
 								if (INICIO.Idioma == 0)
 								{

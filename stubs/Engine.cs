@@ -191,7 +191,6 @@ namespace UnityEngine
         public Collider collider;
         public Vector3 point;
         public float distance;
-        public Transform transform => collider?.transform;
     }
 
     public static class Physics
@@ -393,7 +392,7 @@ namespace UnityEngine
         internal override void Cloned() => own = null;
 
         /// <summary>This renderer's own copy of its material.</summary>
-        public Material material { get => own ??= new Material(); set => own = value; }
+        public Material material => own ??= new Material();
     }
 
     public class Sprite : Object { }

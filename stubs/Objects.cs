@@ -35,9 +35,6 @@ namespace UnityEngine
             return (T)map[original];
         }
 
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) =>
-            Instantiate<Object>(original, position, rotation);
-
         public static T[] FindObjectsOfType<T>() where T : Component => SceneManager.objects.Where(o => o.activeInHierarchy)
             .SelectMany(o => o.components.OfType<T>()).Where(c => !c.destroyed).ToArray();
 

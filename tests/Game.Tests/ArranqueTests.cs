@@ -24,7 +24,7 @@ public class ArranqueTests
 
         Assert.Equal("Menu", Application.loadedLevelName);
         Assert.Equal(1136, Screen.width);
-        Assert.True(INICIO.FirstLoad);
+        Assert.False(INICIO.FirstLoad);
         Assert.False(INICIO.Cargar);
         Assert.False(PuntoControlS.Carg);
         Assert.Equal(7, INICIO.Stress);
@@ -78,7 +78,7 @@ public class ArranqueTests
     }
 
     [Fact]
-    public void Tutorial_loads_its_level_and_ExitGame_quits()
+    public void Tutorial_loads_a_playable_level_and_ExitGame_quits()
     {
         Juego.Escena("Menu");
         bool salio = false;
@@ -90,8 +90,13 @@ public class ArranqueTests
 
         Juego.Escena("Menu");
         Anfitrion.Tocar("Tutorial");
-        Juego.Frames();
+        Anfitrion.Esperar(1);
         Assert.Equal("Tuto", Application.loadedLevelName);
+        Assert.Equal(4, INICIO.Stress);
+        Assert.Equal(10, INICIO.Energy);
+        // A living player walks.
+        Anfitrion.Palanca(0, 0, 1, 1);
+        Assert.True(Juego.Find("Player").transform.position.z > 3);
     }
 
     [Fact]
@@ -108,10 +113,13 @@ public class ArranqueTests
     }
 
     [Fact]
-    public void Save_then_Continue_and_LOAD_bring_back_level_position_and_flags()
+    public void Save_then_LOAD_and_Continue_bring_back_level_position_and_flags()
     {
-        Juego.Partida();
-        Anfitrion.Palanca(0, 0, 1, 1);
+        // A game begun as a player does: the boot, then the menu's Start.
+        Juego.Escena("Load");
+        Anfitrion.Esperar(3);
+        Anfitrion.Tocar("Start");
+        Anfitrion.Esperar(1.2f);
         Vector3 guardada = Juego.Find("Player").transform.position;
         INICIO.INTER[40] = 1;
         INICIO.Stress = 6;
@@ -123,6 +131,16 @@ public class ArranqueTests
         Assert.True(File.Exists(Partida));
         Assert.False(INICIO.Salvar);
 
+        // LOAD in play loads the saved level again and puts the player back.
+        Anfitrion.Palanca(0, 0, 1, 1);
+        INICIO.Stress = 2;
+        Anfitrion.Tocar("LOAD");
+        Anfitrion.Esperar(1);
+        Assert.Equal(guardada, Juego.Find("Player").transform.position);
+        Assert.Equal(6, INICIO.Stress);
+        Assert.False(INICIO.Cargar);
+        Assert.False(PuntoControlS.Carg);
+
         // A new run: the menu's Continue.
         Anfitrion.Iniciar("Menu");
         Anfitrion.Tocar("Continue");
@@ -133,14 +151,5 @@ public class ArranqueTests
         Assert.Equal(1, INICIO.INTER[40]);
         Assert.Equal("dos\nlineas", INICIO.error);
         Assert.False(INICIO.Cargar);
-
-        // LOAD in play restores them again.
-        Anfitrion.Palanca(0, 0, 1, 1);
-        INICIO.Stress = 2;
-        Anfitrion.Tocar("LOAD");
-        Juego.Frames(3);
-        Assert.Equal(guardada, Juego.Find("Player").transform.position);
-        Assert.Equal(6, INICIO.Stress);
-        Assert.False(PuntoControlS.Carg);
     }
 }

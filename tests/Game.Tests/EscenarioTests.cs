@@ -29,6 +29,7 @@ public class EscenarioTests
         door.ID = 6;
         door.Anix = door.gameObject.AddComponent<Animator>();
         door.Obj = Juego.Obj("Luz");
+        door.Obj.SetActive(false);
         DesactivaINter des = Con<DesactivaINter>("Cableados");
         des.gameObject.AddComponent<AudioSource>();
         des.ID = 7;
@@ -54,7 +55,7 @@ public class EscenarioTests
 
         Assert.Equal(1, anim.GetInteger("Estados"));
         Assert.Equal(1, door.Anix.GetInteger("Estados"));
-        Assert.True(door.Obj != null && door.Obj.activeSelf);
+        Assert.True(door.Obj.activeSelf);
         Assert.False(des.Obj.activeSelf);
         Assert.True(des.GetComponent<AudioSource>().isPlaying);
         Assert.True(Juego.Find("Roto") == null);
@@ -268,7 +269,6 @@ public class EscenarioTests
         tx2.gameObject.AddComponent<scrolltextura2>();
         Renderer quad = Con<Renderer>("Quad (6)");
         quad.gameObject.AddComponent<ch>();
-        INICIO.Tijeras = 1;
         Animator fundido = Con<Animator>("Fade");
         fundido.gameObject.AddComponent<fade>();
         INICIO.FADES = true;
@@ -295,13 +295,16 @@ public class EscenarioTests
         Assert.Equal(t * 0.5f, uv.material.mainTextureOffset.x, 4);
         Assert.Equal(t, tx.material.GetTextureOffset("_BumpMap").x, 4);
         Assert.Equal(t, tx2.material.GetTextureOffset("_MainTex").y, 4);
-        Assert.Equal(0, quad.material.mainTextureOffset.x);
+        Assert.NotEqual(0, quad.material.mainTextureOffset.x);
         Assert.Equal(2, fundido.GetInteger("Estados"));
         Assert.Equal("Need a fuse!", copia.GetComponent<TextMesh>().text);
         Assert.True(r.obj.activeSelf);
         Assert.True(pantalla.btn2.activeSelf && !pantalla.btn1.activeSelf && !pantalla.btn3.activeSelf);
-        Assert.InRange(sonido.pitch, 0.7f, 1);
+        Assert.InRange(sonido.pitch, 0.7f, 0.9999f);
+        // Quad (6) holds still once Tijeras is 1.
+        INICIO.Tijeras = 1;
         Juego.Frames();
+        Assert.Equal(0, quad.material.mainTextureOffset.x);
         Assert.True(giro.flipY);
         Juego.Frames(2);
         Assert.False(giro.flipY);

@@ -7,7 +7,7 @@ public class InventarioTests
     static GameObject Camara => Juego.Find("Inventario");
 
     // An item of the inventory, at a point the inventory camera sees.
-    static GameObject Objeto(string nombre, float x, float y)
+    internal static GameObject Objeto(string nombre, float x, float y)
     {
         GameObject o = Juego.Caja(nombre, 0, 0, 0, false);
         o.tag = "Objeto";

@@ -274,7 +274,7 @@ public class JugadorTests
         farmer.v = Juego.Obj("V");
         farmer.v.SetActive(false);
 
-        EnAlcance("SOLDADO");
+        GameObject soldado = EnAlcance("SOLDADO");
         Juego.Frames(2);
         Anfitrion.Tocar("Hand");
         Assert.True(INICIO.Hablando);
@@ -283,35 +283,58 @@ public class JugadorTests
         Assert.Equal(1, INICIO.Habla);
         Assert.True(INICIO.MasLee);
         Juego.Frames();
-        Assert.Equal("Si te crees muy valiente, trae su Cables2", linea.text);
+        Assert.Equal("Si te crees muy valiente, trae su cabeza", linea.text);
         Assert.True(Juego.Find("I2") != null);
         Assert.True(Juego.Find("Hok") != null);
         Assert.True(Juego.Find("V") != null);
 
         Anfitrion.Tocar("OK");
         Assert.False(INICIO.Hablando);
-        INICIO.Habla = 2;
+        Anfitrion.Tocar("Hand");
+        Anfitrion.Tocar("OK+");
+        Anfitrion.Tocar("OK");
+        Assert.Equal(2, INICIO.Habla);
         Juego.Frames();
         Assert.True(Juego.Find("Hko") != null);
+
+        // The soldier's item: picked up, then chosen in the inventory.
+        Object.Destroy(soldado);
+        GameObject cables = EnAlcance("Cables2");
+        Juego.Frames(2);
+        Anfitrion.Tocar("Hand");
+        Assert.Equal(1, INICIO.Cables2);
+        Object.Destroy(cables);
+        Anfitrion.Tocar("BotonInventario");
+        Anfitrion.Esperar(0.2f);
+        InventarioTests.Objeto("Cables2", 0, 1);
+        Anfitrion.Tocar("Cables2");
+        Anfitrion.Tocar("BotonInventario");
+        Juego.Frames(2);
+
+        // Handed to the soldier, who gives the mask, runs and leaves.
+        Run run = EnAlcance("SOLDADO").AddComponent<Run>();
+        run.Anix = run.gameObject.AddComponent<Animator>();
+        Juego.Caja("Salida", Player.transform.position.x, 1, Player.transform.position.z).AddComponent<quitaSold>();
+        Juego.Frames(2);
+        Anfitrion.Tocar("Hand");
+        Juego.Frames(2);
+        Assert.Equal(3, INICIO.Habla);
+        Assert.Equal(1, INICIO.Mascara);
+        Assert.Equal(2, INICIO.Cables2);
+        Assert.Equal(1, run.Anix.GetInteger("Run"));
+        Assert.Equal(1, INICIO.INTER[16]);
+        Assert.True(Juego.Find("Salida") == null);
     }
 
     [Fact]
-    public void After_the_talk_the_soldier_runs_and_leaves()
+    public void After_the_talk_Person1_shows_its_second_dialogue()
     {
         Juego.Vacia();
-        INICIO.Habla = 3;
-        GameObject jugador = Juego.Caja("Player");
-        jugador.tag = "Player";
-        Juego.Caja("Salida").AddComponent<quitaSold>();
-        Run run = Juego.Obj("Soldado").AddComponent<Run>();
-        run.Anix = run.gameObject.AddComponent<Animator>();
+        INICIO.INTER[16] = 1;
         Dialogos d = Juego.Obj("Person1").AddComponent<Dialogos>();
         d.Diag = new[] { Juego.Obj("D0"), Juego.Obj("D1"), Juego.Obj("D2") };
         Juego.Frames(2);
 
-        Assert.Equal(1, run.Anix.GetInteger("Run"));
-        Assert.Equal(1, INICIO.INTER[16]);
-        Assert.True(Juego.Find("Salida") == null);
         Assert.True(Juego.Find("D0") == null);
         Assert.True(Juego.Find("D1") != null);
     }
