@@ -133,8 +133,8 @@ public class Cogido : MonoBehaviour
         {
             StartCoroutine(space());
         }
-        // Cuerda has no inventory condition, so it is removed on the first frame it exists.
-        if (gameObject.name == "Cuerda")
+        // Cuerda leaves once it is cut (INTER[63]).
+        if (gameObject.name == "Cuerda" && INICIO.INTER[63] >= 1)
         {
             StartCoroutine(space());
         }

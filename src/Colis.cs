@@ -43,9 +43,7 @@ public class Colis : MonoBehaviour
             }
             else
             {
-                // On any slot other than Suma1 and Suma2, this branch runs for any collider,
-                // tagged or not. Equipo1 is filled only when it is empty, so the first item in
-                // keeps the slot.
+                // Equipo1 is filled only when it is empty, so the first item in keeps the slot.
                 if (INICIO.Equipo1 == null)
                 {
                     if (Col.tag == "Objeto" && gameObject.name == "Equipo1")
@@ -55,9 +53,9 @@ public class Colis : MonoBehaviour
                 }
                 else
                 {
-                    // While Equipo1 is held, a different collider touching this slot takes the
-                    // slot, and that collider is moved to PosIniX, PosIniY.
-                    if (((UnityEngine.Object) Col).name != ((UnityEngine.Object) INICIO.Equipo1).name)
+                    // While Equipo1 is held, a different item touching the Equipo1 slot takes the
+                    // slot, and that item is moved to PosIniX, PosIniY.
+                    if (Col.tag == "Objeto" && gameObject.name == "Equipo1" && ((UnityEngine.Object) Col).name != ((UnityEngine.Object) INICIO.Equipo1).name)
                     {
                         INICIO.Equipo1 = Col.gameObject;
                         Vector3 b = Col.transform.position;

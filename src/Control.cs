@@ -25,7 +25,7 @@ public class Control : MonoBehaviour
 	public static float CamaMov;
 	public bool Pulsa = false;
 	Vector3 moveDirection = Vector3.zero;
-    int levelFactor;
+    float levelFactor;
 	[NonSerialized]
 	public static int StickWALK = 0;
     [NonSerialized]
@@ -139,10 +139,11 @@ public class Control : MonoBehaviour
 
 
                     if (Application.loadedLevelName == "5" || Application.loadedLevelName=="5.1") levelFactor = 1;
-                    else levelFactor = (int)F;
+                    else levelFactor = F;
 
                     // Strafing runs at half speed. At full tilt with speed 3.2 that is 1.6 units
-                    // per second sideways and 3.2 forward.
+                    // per second sideways and 3.2 forward, times levelFactor (1.4 outside levels 5
+                    // and 5.1).
                     Player.transform.Translate(walkStickVec.x * Time.deltaTime * speed / 2, 0, (walkStickVec.y * Time.deltaTime * speed) * levelFactor);
 
                     Walk = true;

@@ -19,13 +19,13 @@ public class DesactivaINter : MonoBehaviour
     void Update()
     {
 		
-        if (INICIO.INTER[ID] == 1)
+        // Acts once when the flag rises while Obj is shown.
+        if (INICIO.INTER[ID] == 1 && Obj.activeSelf)
         {
             GetComponent<AudioSource>().Play();
             Obj.SetActive(false);
 
-            // Spawns the particle, then removes this component unless the object is Cableados, so
-            // the effect is not repeated.
+            // Spawns the particle, then removes this component unless the object is Cableados.
             if (ParticleON == true)
             {
                 GameObject SortDobleX = Instantiate(Particle, gameObject.transform.position, rot) as GameObject;

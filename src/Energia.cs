@@ -34,7 +34,7 @@ public class Energia : MonoBehaviour
         // Stress drops one point each time the counter reaches 9.
         Ritmo = 9;
 
-        if (INICIO.LeeStress == true)
+        if (INICIO.LeeStress == true && gameObject.name == "BarraStress")
         {
             INICIO.LeeStress = false;
             restaStress();
@@ -43,7 +43,7 @@ public class Energia : MonoBehaviour
         if(Warning != null)
         {
             // Other scripts set cas2 to force a single stress redraw.
-            if (cas2 == tr)
+            if (cas2 == tr && gameObject.name == "BarraStress")
             {
                 restaStress();
                 cas2 = false;

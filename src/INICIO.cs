@@ -96,6 +96,10 @@ public class INICIO : MonoBehaviour
     [NonSerialized]
     public static int Carbon;
     [NonSerialized]
+    public static int Azufre;
+    [NonSerialized]
+    public static int Sombras;
+    [NonSerialized]
     public static int Guantes;
     [NonSerialized]
     public static int TuboCar;

@@ -34,10 +34,10 @@ public class Load : MonoBehaviour
 	public virtual void Update()
 	{
 		var True = true;
-		// Each frame where LOAD is true starts another carga. LOAD is cleared only after about 2.2
-		// seconds.
+		// LOAD starts one carga.
 		if (LOAD == True)
 		{
+			LOAD = false;
 			StartCoroutine(carga());
 		}
 	}

@@ -13,15 +13,15 @@ public class Shadowss : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        // Medicina2 at 1 swaps HD1s for HD2s and 0 swaps back; other values leave both as they
+        // Sombras at 1 swaps HD1s for HD2s and 0 swaps back; other values leave both as they
         // are.
-        if (INICIO.Medicina2 == 1)
+        if (INICIO.Sombras == 1)
         {
             HD1s.SetActive(false);
             HD2s.SetActive(true);
         }
 
-        if (INICIO.Medicina2 == 0)
+        if (INICIO.Sombras == 0)
         {
             HD1s.SetActive(true);
             HD2s.SetActive(false);

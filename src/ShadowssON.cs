@@ -11,10 +11,10 @@ public class ShadowssON : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        // Hard shadows while Medicina2 is 0, none at 1; any other value keeps the current setting.
-        if (INICIO.Medicina2 == 0) Luz.shadows = UnityEngine.LightShadows.Hard;
+        // Hard shadows while Sombras is 0, none at 1; any other value keeps the current setting.
+        if (INICIO.Sombras == 0) Luz.shadows = UnityEngine.LightShadows.Hard;
 
-        if (INICIO.Medicina2 == 1) Luz.shadows = UnityEngine.LightShadows.None;
+        if (INICIO.Sombras == 1) Luz.shadows = UnityEngine.LightShadows.None;
     }
 
     public virtual void Main()

@@ -71,6 +71,7 @@ public class Starts : UnityEngine.MonoBehaviour
         INICIO.Wrench = 0;
         INICIO.Sal = 0;
         INICIO.Carbon = 0;
+        INICIO.Azufre = 0;
         INICIO.Guantes = 0;
         INICIO.TuboCar = 0;
         INICIO.Danger = false;

@@ -67,6 +67,7 @@ public class TUTORIAL : MonoBehaviour
 		INICIO.Wrench = 0;
 		INICIO.Sal = 0;
 		INICIO.Carbon = 0;
+		INICIO.Azufre = 0;
 		INICIO.Guantes = 0;
 		INICIO.TuboCar = 0;
 		INICIO.Danger = false;
@@ -81,8 +82,8 @@ public class TUTORIAL : MonoBehaviour
 		INICIO.MaskOn = false;
 		INICIO.Jump = false;
 		INICIO.CanJump = false;
-		// Only indices 0 to 98 are cleared. This also hides hints 20 to 26 at start.
-		for (int i = 0; i < 99; i++)
+		// Every flag is cleared. This also hides hints 20 to 26 at start.
+		for (int i = 0; i < INICIO.INTER.Length; i++)
 		{
 			INICIO.INTER[i] = 0;
 		}

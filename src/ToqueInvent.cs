@@ -29,12 +29,13 @@ public class ToqueInvent : MonoBehaviour {
 	        if (Input.touchCount >0)
 	            {
 	           
-	            if(Camera.current == null){ return;}
+	            if(GetComponent<Camera>() == null){ return;}
 	            // The ray is cast from the Camera on this same GameObject, so the script must sit
-	            // on a camera. The null check above only looks at Camera.current, not at that
-	            // component.
+	            // on a camera.
 	            Ray MidRayToGround=GetComponent<Camera>().ScreenPointToRay(Input.GetTouch(0).position);
 	      RaycastHit hitupdownvechicle = new RaycastHit();
+		    // A finger lifted off every collider ends a drag too.
+		    if(Input.GetTouch(0).phase == TouchPhase.Ended) Mov =false;
 		
 	            if(Physics.Raycast(MidRayToGround, out hitupdownvechicle))
 	                {
@@ -150,13 +151,13 @@ public class ToqueInvent : MonoBehaviour {
 								// three. Each of the three recipes writes its own ingredient flag
 								// first and then looks at the other two.
 								INICIO.Sal = 2;
-								if(INICIO.Hammer<2 && INICIO.Carbon<2){INICIO.Tubo = 2;return;}
+								if(INICIO.Azufre<2 && INICIO.Carbon<2){INICIO.Tubo = 2;return;}
 								 // These four tests check for exactly 2 or for less than 2. A
-								 // value above 2 in Hammer or Carbon matches none of them and
+								 // value above 2 in Azufre or Carbon matches none of them and
 								 // leaves Tubo unchanged.
-								 if(INICIO.Hammer<2 && INICIO.Carbon == 2){INICIO.Tubo = 9;return;}
-								  if(INICIO.Hammer == 2 && INICIO.Carbon<2){INICIO.Tubo = 5;return;}
-								   if(INICIO.Hammer == 2 && INICIO.Carbon == 2){INICIO.Tubo = 10;return;}
+								 if(INICIO.Azufre<2 && INICIO.Carbon == 2){INICIO.Tubo = 9;return;}
+								  if(INICIO.Azufre == 2 && INICIO.Carbon<2){INICIO.Tubo = 5;return;}
+								   if(INICIO.Azufre == 2 && INICIO.Carbon == 2){INICIO.Tubo = 10;return;}
 								return;
 								}
 						  if(INICIO.Suma1.name == "Tubo" && INICIO.Suma2.name == "Azufre" || INICIO.Suma2.name == "Tubo" && INICIO.Suma1.name == "Azufre")
@@ -164,9 +165,7 @@ public class ToqueInvent : MonoBehaviour {
 							    INICIO.Suma1.transform.localPosition = new Vector3(0.79f,0.61f,-0.72f);
 						        INICIO.Suma2.transform.localPosition = new Vector3(0.79f,0.61f,-0.72f);
 								StartCoroutine(sper());	
-								// In this pipe recipe, Hammer plays the role of the sulfur-added
-								// flag: Azufre sets Hammer to 2.
-								INICIO.Hammer = 2;
+								INICIO.Azufre = 2;
 								// With sulfur added, the pipe becomes 3 (sulfur only), 8 (plus
 								// carbon), 6 (plus salt) or 10 (all three).
 								if(INICIO.Sal<2 && INICIO.Carbon<2){INICIO.Tubo = 3;return;}
@@ -185,10 +184,10 @@ public class ToqueInvent : MonoBehaviour {
 								// sulfur), 7 (plus salt) or 10 (all three). So the same filled
 								// state can end at different codes depending on the order of
 								// steps.
-								if(INICIO.Sal<2 && INICIO.Hammer<2){INICIO.Tubo = 4;return;}
-								 if(INICIO.Sal<2 && INICIO.Hammer == 2){INICIO.Tubo = 8;return;}
-								  if(INICIO.Sal == 2 && INICIO.Hammer<2){INICIO.Tubo = 7;return;}
-								   if(INICIO.Sal == 2 && INICIO.Hammer == 2){INICIO.Tubo = 10;return;}
+								if(INICIO.Sal<2 && INICIO.Azufre<2){INICIO.Tubo = 4;return;}
+								 if(INICIO.Sal<2 && INICIO.Azufre == 2){INICIO.Tubo = 8;return;}
+								  if(INICIO.Sal == 2 && INICIO.Azufre<2){INICIO.Tubo = 7;return;}
+								   if(INICIO.Sal == 2 && INICIO.Azufre == 2){INICIO.Tubo = 10;return;}
 								return;
 								}
 							 if(INICIO.Suma1.name == "TuboTig" && INICIO.Suma2.name == "Tijeras" || INICIO.Suma2.name == "TuboTig" && INICIO.Suma1.name == "Tijeras" )
@@ -239,10 +238,9 @@ public class ToqueInvent : MonoBehaviour {
 							    INICIO.Suma1.transform.localPosition = new Vector3(0.79f,0.61f,-0.72f);
 						        INICIO.Suma2.transform.localPosition = new Vector3(0.79f,0.61f,-0.72f);
 								StartCoroutine(sper());	
-								 // Sierra is written twice in this branch. The final value is 1.
 								 INICIO.Sierra = 2;  
 								 INICIO.Hammer = 1; 
-								 INICIO.Sierra = 1;
+								 INICIO.Pala2 = 2;
 								 return;
 								}  
 								 // Only this last recipe has an else. Any filled pair that matches
@@ -743,10 +741,11 @@ public class ToqueInvent : MonoBehaviour {
 							 INICIO.Eliminar =false;
 							 x = hitupdownvechicle.point.x; 
                              z = hitupdownvechicle.point.y; 
-							 // Arrows must have been chosen by an earlier tap on an Objeto, or
-							 // these lines touch a null reference.
+							 // A tray or inventory button tap may have cleared the selection.
+							 if(Arrows != null){
 							 Arrows.transform.position = new Vector3(x,Arrows.transform.position.y,Arrows.transform.position.z);
 							 Arrows.transform.position = new Vector3(Arrows.transform.position.x,z,Arrows.transform.position.z);
+							 }
 							 return;
 						     }
 						   if(hitupdownvechicle.collider.gameObject.name == "OK")
@@ -755,7 +754,9 @@ public class ToqueInvent : MonoBehaviour {
 							 INICIO.Seguro = false;
 						     INICIO.RETARD = false;
 							 // A confirmed discard zeroes the INICIO counter whose name matches
-							 // the selected object. An object not in this list is not zeroed.
+							 // the selected object. An object not in this list, or no selection,
+							 // zeroes nothing.
+							 if(Arrows != null){
 							 if(Arrows.name=="Trapo")INICIO.Trapo=0;
 						     if(Arrows.name=="Fuse")INICIO.Fuse=0;
 							 if(Arrows.name=="Polvora")INICIO.Polvora=0;
@@ -770,6 +771,7 @@ public class ToqueInvent : MonoBehaviour {
 							 if(Arrows.name=="LinternaBateria")INICIO.LinternaBateria=0;
 							 if(Arrows.name=="Tape")INICIO.Tape=0; 
 							 if(Arrows.name=="Mechero")INICIO.Mechero=0;
+							 }
 							 INICIO.Eliminar =false;
 							 return;
 						  }

@@ -97,7 +97,7 @@ public class ToqueSkin : MonoBehaviour
 		}
 		if (Input.touchCount > 0)
 		{
-			if (Camera.current == null)
+			if (GetComponent(typeof(Camera)) == null)
 				return;
 			Ray ray = ((Camera)GetComponent(typeof(Camera))).ScreenPointToRay(Input.GetTouch(0).position);
 			RaycastHit hit;
@@ -110,9 +110,6 @@ public class ToqueSkin : MonoBehaviour
 					Vector3 sliderPos = hit.collider.gameObject.transform.position;
 					sliderPos.x = touchX;
 					hit.collider.gameObject.transform.position = sliderPos;
-					INICIO.Sens = (hit.collider.gameObject.transform.position.x - 110.2746f) * -1;
-					if (!(INICIO.Sens > 0))
-						INICIO.Sens = 0.1f;
 					if (!(hit.collider.gameObject.transform.position.x >= 106.404f))
 					{
 						Vector3 minPos = hit.collider.gameObject.transform.position;
@@ -125,6 +122,9 @@ public class ToqueSkin : MonoBehaviour
 						maxPos.x = 110.2746f;
 						hit.collider.gameObject.transform.position = maxPos;
 					}
+					INICIO.Sens = (hit.collider.gameObject.transform.position.x - 110.2746f) * -1;
+					if (!(INICIO.Sens > 0))
+						INICIO.Sens = 0.1f;
 				}
 				if (Input.GetTouch(0).phase == TouchPhase.Ended)
 				{
@@ -147,13 +147,13 @@ public class ToqueSkin : MonoBehaviour
 					if (hit.collider.gameObject.name == "SOn")
 					{
 						((AudioSource)GetComponent(typeof(AudioSource))).Play();
-						INICIO.Medicina2 = 1;
+						INICIO.Sombras = 1;
 						return;
 					}
 					if (hit.collider.gameObject.name == "SOff")
 					{
 						((AudioSource)GetComponent(typeof(AudioSource))).Play();
-						INICIO.Medicina2 = 0;
+						INICIO.Sombras = 0;
 						return;
 					}
 					if (hit.collider.gameObject.name == "ING")
@@ -442,6 +442,7 @@ public class ToqueSkin : MonoBehaviour
 							else
 							{
 								ErrorMSG();
+								return;
 							}
 						}
 						if (Colisionado.colisiOK.name == "Hammer")
@@ -1447,6 +1448,8 @@ public class ToqueSkin : MonoBehaviour
 							{
 								StartCoroutine(Genera());
 								INICIO.INTER[43] = 1;
+								INICIO.EquipoON = null;
+								INICIO.woodplank = 2;
 								return;
 							}
 							else
@@ -3122,6 +3125,8 @@ public class ToqueSkin : MonoBehaviour
 			INICIO.error = "No puede hacer eso a oscuras!";
 		if (INICIO.Idioma == 2)
 			INICIO.error = "Você não pode fazer isso no escuro!";
+		if (INICIO.Idioma == 3)
+			INICIO.error = "Ты не сможешь это сделать в темноте!";
 		INICIO.Error = true;
 	}
 

@@ -682,8 +682,7 @@ public partial class toque : MonoBehaviour
 														}
 														else if (INICIO.Idioma == 2)
 														{
-															// The Portuguese branch reuses the Spanish text.
-															INICIO.error = "No puedes hacer eso!";
+															INICIO.error = "Você não pode fazer isso!";
 														}
 														INICIO.Error = flag;
 													}
@@ -841,7 +840,7 @@ public partial class toque : MonoBehaviour
 											// before the new arrow is handled.
 											if (INICIO.GAS == flag)
 											{
-												Arrows.GetComponent<Animator>().enabled = false;
+												if (Arrows.GetComponent<Animator>() != null) Arrows.GetComponent<Animator>().enabled = false;
 												INICIO.GAS = false;
 											}
 											// Clears the pressed look of every arrow each frame,
@@ -852,6 +851,11 @@ public partial class toque : MonoBehaviour
 											PressKey(GameObject.FindGameObjectWithTag("Derecha"), false);
 											PressKey(GameObject.FindGameObjectWithTag("Izquierda"), false);
 											PressKey(GameObject.Find("ABAJO"), false);
+											// Only the arrows, each with an Animator, steer.
+											if (Arrows.GetComponent<Animator>() == null)
+											{
+												return;
+											}
 											// Direction strings are set here but never cleared in
 											// this file; Carga1 resets them to empty on a new
 											// game.
@@ -1092,8 +1096,8 @@ public partial class toque : MonoBehaviour
 	public virtual void ErrorMSG()
 	{
 		INICIO.RETARD = true;
-		// Only languages 0 to 2 have text; for any other value INICIO.error keeps its earlier
-		// text, but Error is still raised.
+		// Languages 0 to 3 have text; for any other value INICIO.error keeps its earlier text, but
+		// Error is still raised.
 		if (INICIO.Idioma == 0)
 		{
 			INICIO.error = "You can not do that in the dark!";
@@ -1105,6 +1109,10 @@ public partial class toque : MonoBehaviour
 		if (INICIO.Idioma == 2)
 		{
 			INICIO.error = "Você não pode fazer isso no escuro!";
+		}
+		if (INICIO.Idioma == 3)
+		{
+			INICIO.error = "Ты не сможешь это сделать в темноте!";
 		}
 		INICIO.Error = true;
 	}
@@ -1200,6 +1208,7 @@ public partial class toque : MonoBehaviour
 		INICIO.Wrench = 0;
 		INICIO.Sal = 0;
 		INICIO.Carbon = 0;
+		INICIO.Azufre = 0;
 		INICIO.Guantes = 0;
 		INICIO.TuboCar = 0;
 		INICIO.Danger = false;
@@ -1222,9 +1231,9 @@ public partial class toque : MonoBehaviour
 		{
 			num = INICIO.INTER[32];
 		}
-		// Wipes interaction flags 0..98 for a new game; INTER[32] is saved beforehand and restored
+		// Wipes every interaction flag for a new game; INTER[32] is saved beforehand and restored
 		// after the loop, so it is the one flag that survives a new game.
-		for (int i = 0; i < 99; i++)
+		for (int i = 0; i < INICIO.INTER.Length; i++)
 		{
 			INICIO.INTER[i] = 0;
 		}

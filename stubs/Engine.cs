@@ -327,7 +327,6 @@ namespace UnityEngine
         public float fieldOfView = 60;
 
         public static Camera main => Cameras().FirstOrDefault(c => c.tag == "MainCamera");
-        public static Camera current => Cameras().FirstOrDefault();
         public static Camera[] allCameras => Cameras().ToArray();
 
         static IEnumerable<Camera> Cameras() => SceneManager.objects.Where(o => o.activeInHierarchy)

@@ -20,10 +20,15 @@ public class ArranqueTests
         Application.persistentDataPath = carpeta;
         Screen.SetResolution(10, 10, true);
 
-        Anfitrion.Esperar(3);
+        Anfitrion.Esperar(1.5f);
+        Assert.Equal(1136, Screen.width);
+        // One load runs: its resolution step is not repeated while it goes on.
+        Screen.SetResolution(20, 20, true);
+        Juego.Frames(2);
+        Assert.Equal(20, Screen.width);
+        Anfitrion.Esperar(1.5f);
 
         Assert.Equal("Menu", Application.loadedLevelName);
-        Assert.Equal(1136, Screen.width);
         Assert.False(INICIO.FirstLoad);
         Assert.False(INICIO.Cargar);
         Assert.False(PuntoControlS.Carg);
@@ -60,6 +65,7 @@ public class ArranqueTests
         Juego.Escena("Menu");
         INICIO.INTER[32] = 1;
         INICIO.INTER[40] = 1;
+        INICIO.INTER[142] = 1;
         INICIO.Trapo = 3;
 
         Anfitrion.Tocar("Start");
@@ -70,6 +76,7 @@ public class ArranqueTests
         Assert.Equal(10, INICIO.Energy);
         Assert.Equal(0, INICIO.Trapo);
         Assert.Equal(0, INICIO.INTER[40]);
+        Assert.Equal(0, INICIO.INTER[142]);
         Assert.Equal(1, INICIO.INTER[32]);
         Assert.True(INICIO.BUY);
         // Control places the player at the start once.

@@ -34,6 +34,8 @@ public class EscenarioTests
         des.gameObject.AddComponent<AudioSource>();
         des.ID = 7;
         des.Obj = Juego.Obj("Cables");
+        des.ParticleON = true;
+        des.Particle = Juego.Obj("Chispa", 0, -50);
         Con<DestruiConInter>("Roto").ID = 8;
         DestruirConInter oculta = Con<DestruirConInter>("Oculta");
         oculta.ID = 9;
@@ -50,7 +52,10 @@ public class EscenarioTests
         Con<ReiniDoors>("Reini");
         Con<DesactivaInterConAnimax>("Animax").ID = 14;
         INICIO.INTER[27] = 1;
-        foreach (int i in new[] { 5, 6, 7, 8, 9, 10, 11, 13, 28 }) INICIO.INTER[i] = 1;
+        foreach (int i in new[] { 5, 6, 8, 9, 10, 11, 13, 28 }) INICIO.INTER[i] = 1;
+        Juego.Frames(2);
+        // Cableados stays, yet a raised flag hides, sounds and sparks once.
+        INICIO.INTER[7] = 1;
         Juego.Frames(2);
 
         Assert.Equal(1, anim.GetInteger("Estados"));
@@ -58,6 +63,7 @@ public class EscenarioTests
         Assert.True(door.Obj.activeSelf);
         Assert.False(des.Obj.activeSelf);
         Assert.True(des.GetComponent<AudioSource>().isPlaying);
+        Assert.Equal(1, Copias("Chispa"));
         Assert.True(Juego.Find("Roto") == null);
         Assert.False(oculta.Obj.activeSelf);
         Assert.Equal(0, INICIO.INTER[27]);
@@ -166,6 +172,7 @@ public class EscenarioTests
         Con<Cogido>("Trapo");
         Con<Cogido>("Cajon28");
         Con<Cogido>("Fuse");
+        Con<Cogido>("Cuerda");
         INICIO.Trapo = 1;
         INICIO.INTER[28] = 1;
         Juego.Frames();
@@ -175,6 +182,10 @@ public class EscenarioTests
         Assert.True(Juego.Find("Trapo") == null);
         Assert.True(Juego.Find("Cajon28") != null);
         Assert.True(Juego.Find("Fuse") != null);
+        Assert.True(Juego.Find("Cuerda") != null);
+        INICIO.INTER[63] = 1;
+        Anfitrion.Esperar(0.2f);
+        Assert.True(Juego.Find("Cuerda") == null);
 
         SceneManager.builder = _ => Con<CogidoUsada>("Llave1");
         INICIO.INTER[16] = 1;

@@ -67,6 +67,36 @@ public class InventarioTests
         Assert.True(Juego.Find("HUD") != null);
     }
 
+    static void Mezclar(string a, string b)
+    {
+        GameObject uno = Objeto(a, -4, 1), dos = Objeto(b, 0, 1);
+        Juego.Frames(2);
+        Anfitrion.Tocar("Mix");
+        Object.Destroy(uno);
+        Object.Destroy(dos);
+        Anfitrion.Esperar(0.2f);
+    }
+
+    [Fact]
+    public void Recipes_use_up_their_own_ingredients_and_the_pipe_keeps_its_sulfur()
+    {
+        Abrir();
+        INICIO.Tubo = 1;
+        Mezclar("Tubo", "Azufre");
+        Assert.Equal(3, INICIO.Tubo);
+        Assert.Equal(0, INICIO.Hammer);
+
+        INICIO.Sierra = 1;
+        Mezclar("Pala", "Sierra");
+        Assert.Equal(2, INICIO.Sierra);
+        Assert.Equal(2, INICIO.Pala2);
+        Assert.Equal(1, INICIO.Hammer);
+
+        Mezclar("Tubo", "Carbon");
+        Assert.Equal(8, INICIO.Tubo);
+        Assert.Equal(1, INICIO.Hammer);
+    }
+
     [Fact]
     public void An_unknown_pair_raises_Error3_which_blocks_dragging_until_OK()
     {
@@ -107,6 +137,19 @@ public class InventarioTests
         Anfitrion.Tocar("OK");
         Assert.Equal(0, INICIO.Trapo);
         Assert.Equal(1, INICIO.Pilas);
+
+        // A tray tap clears the selection; OK then discards nothing, without an error.
+        INICIO.Trapo = 1;
+        Juego.Frames();
+        Assert.True(INICIO.Seguro);
+        var errores = new System.IO.StringWriter();
+        System.IO.TextWriter antes = System.Console.Error;
+        System.Console.SetError(errores);
+        Toques((Camara.transform.position + new Vector3(3, 3.5f, 10.5f), TouchPhase.Began));
+        Anfitrion.Tocar("OK");
+        System.Console.SetError(antes);
+        Assert.Equal(string.Empty, errores.ToString());
+        Assert.Equal(1, INICIO.Trapo);
     }
 
     [Fact]
@@ -114,6 +157,13 @@ public class InventarioTests
     {
         Abrir();
         GameObject lampara = Objeto("Linterna", 4, 1);
+        Juego.Frames(2);
+        Assert.Equal("Linterna", INICIO.Equipo1.name);
+
+        // Neither an untagged collider on the slot nor an item on the trash takes it.
+        Vector3 p = Casilla("Equipo1");
+        Juego.Caja("Suelto", p.x, p.y, p.z, false);
+        Objeto("Pilas", -4, -0.2f);
         Juego.Frames(2);
         Assert.Equal("Linterna", INICIO.Equipo1.name);
 

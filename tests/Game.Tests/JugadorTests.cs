@@ -19,7 +19,7 @@ public class JugadorTests
         Juego.Partida();
         float z = Player.transform.position.z;
         Anfitrion.Palanca(0, 0, 1, 1);
-        Assert.InRange(Player.transform.position.z - z, 3.1f, 3.3f);
+        Assert.InRange(Player.transform.position.z - z, 4.3f, 4.5f);
 
         // A wall in front, felt by the Front side: forward stops, backward still moves.
         GameObject front = Juego.Obj("Front");
@@ -177,7 +177,8 @@ public class JugadorTests
         hd.HD2s = Juego.Obj("HD2s");
 
         Anfitrion.Tocar("SOn");
-        Assert.Equal(1, INICIO.Medicina2);
+        Assert.Equal(1, INICIO.Sombras);
+        Assert.Equal(0, INICIO.Medicina2);
         Assert.Equal(LightShadows.None, luz.shadows);
         Assert.True(Juego.Find("HD1s") == null);
 
@@ -219,21 +220,21 @@ public class JugadorTests
     public void Hand_in_the_dark_raises_the_error_and_doors_toggle()
     {
         Juego.Partida();
-        GameObject martillo = EnAlcance("Hammer");
+        GameObject sal = EnAlcance("Sal");
         Juego.Frames(2);
         Anfitrion.Tocar("Hand");
         Juego.Frames();
         Assert.True(INICIO.Error);
-        Assert.Equal(0, INICIO.Hammer);
+        Assert.Equal(0, INICIO.Sal);
         Assert.True(Juego.Find("HUD/Error") != null);
         Anfitrion.Tocar("OK");
         Assert.False(INICIO.Error);
 
         INICIO.LinON = true;
         Anfitrion.Tocar("Hand");
-        Assert.Equal(1, INICIO.Hammer);
+        Assert.Equal(1, INICIO.Sal);
 
-        Object.Destroy(martillo);
+        Object.Destroy(sal);
         EnAlcance("Picaporte1");
         Juego.Frames(2);
         Anfitrion.Tocar("Hand");

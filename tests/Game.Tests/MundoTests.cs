@@ -153,6 +153,10 @@ public class MundoTests
         Anfitrion.Tocar("FlechaI");
         Assert.Equal(6 / 1.9f, INICIO.SPEED, 4);
         Assert.Equal(3, Juego.Find("FlechaI").GetComponent<Animator>().speed);
+        // A touch on something with no Animator still ends the arrow's run.
+        Juego.Caja("Pared", 0, 0, 10, false);
+        Anfitrion.Tocar("Pared");
+        Assert.False(INICIO.GAS);
     }
 
     [Fact]
@@ -160,6 +164,11 @@ public class MundoTests
     {
         Juego.Vacia();
         INICIO.Stress = 4;
+        // The energy bar first: the stress redraws are the stress bar's alone.
+        Energia energia = Juego.Obj("Barra").AddComponent<Energia>();
+        energia.gd = new GameObject[11];
+        for (int i = 0; i < 11; i++) energia.gd[i] = Juego.Obj("E" + i);
+        energia.Warning = Juego.Obj("WarningE");
         GameObject barra = Juego.Obj("BarraStress");
         Energia e = barra.AddComponent<Energia>();
         e.gd = new GameObject[11];
@@ -178,9 +187,15 @@ public class MundoTests
         Juego.Frames();
         Assert.False(INICIO.LeeStress);
         Assert.True(Juego.Find("S1") != null);
+        Assert.True(Juego.Find("E0") != null && Juego.Find("E1") == null);
         Assert.True(Juego.Find("Warning") != null);
         Anfitrion.Esperar(2);
         Assert.Equal(1, INICIO.Stress);
+        INICIO.Stress = 2;
+        Energia.cas2 = true;
+        Juego.Frames();
+        Assert.True(Juego.Find("S2") != null);
+        Assert.True(Juego.Find("E0") != null && Juego.Find("E2") == null);
     }
 
     [Fact]
