@@ -2,7 +2,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 to 3: boot, main menu, and save and load.</summary>
+/// <summary>Boot, main menu, and save and load.</summary>
 public class ArranqueTests
 {
     static string Partida => Path.Combine(Application.persistentDataPath, "sth/", "partida.txt");

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-/// <summary>Jobs 14 to 18: flag-driven objects, enemies, collected objects, puzzles and effects.</summary>
+/// <summary>Flag-driven objects, enemies, collected objects, puzzles and effects.</summary>
 public class EscenarioTests
 {
     static T Con<T>(string nombre, float x = 0, float y = 0, float z = 0) where T : Component =>

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 9: the inventory.</summary>
+/// <summary>The inventory.</summary>
 public class InventarioTests
 {
     static GameObject Camara => Juego.Find("Inventario");

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 4 to 8: player control, crouch, HUD, picking up and using, dialogue.</summary>
+/// <summary>Player control, crouch, HUD, picking up and using, dialogue.</summary>
 public class JugadorTests
 {
     static GameObject Player => Juego.Find("Player");

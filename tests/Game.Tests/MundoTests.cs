@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-/// <summary>Jobs 10 to 13: world taps, stress and energy, the held item, scene exits and arrivals.</summary>
+/// <summary>World taps, stress and energy, the held item, scene exits and arrivals.</summary>
 public class MundoTests
 {
     // A tappable object ten units in front of toque's camera.
