@@ -28,8 +28,7 @@ public class ActivaBanner : MonoBehaviour
 	}
 	public virtual IEnumerator car()
 	{
-		var True = true;
-		if (s == false && s2 == True)
+		if (s == false && s2 == true)
 		{
 			s = true;
 			// While hidden, s is reset to false so the condition is checked again next frame.

@@ -19,13 +19,12 @@ public class ActivaINterConPass : MonoBehaviour
 	}
 	public virtual void OnTriggerEnter(Collider Col)
 	{
-		var True = true;
 		// Without Desac the flag goes only from 0 to 1. With Desac it goes only from 1 to 0.
 		if (Desac == false && INICIO.INTER[ID] == 0 && Col.tag == "Player")
 		{
 			INICIO.INTER[ID] = 1;
 		}
-		if (Desac == True && INICIO.INTER[ID] == 1 && Col.tag == "Player")
+		if (Desac == true && INICIO.INTER[ID] == 1 && Col.tag == "Player")
 		{
 			INICIO.INTER[ID] = 0;
 		}

@@ -22,9 +22,8 @@ public class ActivaPerroOn : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerStay(Collider Col)
 	{
-		var True = true;
 		// No change is made while INICIO.BAJA is true and INICIO.LinON is false.
-		if (INICIO.BAJA == True && INICIO.LinON == false)
+		if (INICIO.BAJA == true && INICIO.LinON == false)
 		{
 			return;
 		}
@@ -32,7 +31,7 @@ public class ActivaPerroOn : MonoBehaviour
 		{
 			INICIO.INTER[ID] = 1;
 		}
-		if (Desac == True && INICIO.INTER[ID] == 1 && Col.tag == "Player")
+		if (Desac == true && INICIO.INTER[ID] == 1 && Col.tag == "Player")
 		{
 			INICIO.INTER[ID] = 0;
 		}

@@ -29,10 +29,9 @@ public class COLISION : MonoBehaviour
     
     public virtual void Update()
     {
-        bool mo = true;
         // While BAJA is set, the capsule shrinks by 10 units per second. Going from 2.14 to 0.8
         // takes about 0.13 s.
-        if (INICIO.BAJA == mo && Control.height > 0.8f)
+        if (INICIO.BAJA == true && Control.height > 0.8f)
         {
             Control.height = Control.height - 10 * Time.deltaTime;
             // Both fall flags are cleared on every frame that the height changes in either

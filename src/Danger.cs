@@ -19,14 +19,13 @@ public class Danger : MonoBehaviour
 
     void OnTriggerStay(Collider Col)
     {
-	   Boolean tr=true;	
 	   // Touching DANGER2 clears Danger. SUELO sets it without the mask and clears it with the
 	   // mask on.
 	   if (Col.name == "Player" && gameObject.name=="DANGER2") INICIO.Danger = false;
 	   else
 	   {
 		   if (Col.name == "Player" && gameObject.name=="SUELO" && INICIO.Danger==false && INICIO.MaskOn==false) INICIO.Danger = true;
-		   if (Col.name == "Player" && gameObject.name=="SUELO" && INICIO.Danger==tr && INICIO.MaskOn==tr)INICIO.Danger = false;
+		   if (Col.name == "Player" && gameObject.name=="SUELO" && INICIO.Danger== true && INICIO.MaskOn== true)INICIO.Danger = false;
 		   
 		}	
 	

@@ -30,7 +30,6 @@ public class Energia : MonoBehaviour
 
     void Update()
     {		
-        Boolean tr = true;
         // Stress drops one point each time the counter reaches 9.
         Ritmo = 9;
 
@@ -43,7 +42,7 @@ public class Energia : MonoBehaviour
         if(Warning != null)
         {
             // Other scripts set cas2 to force a single stress redraw.
-            if (cas2 == tr && gameObject.name == "BarraStress")
+            if (cas2 == true && gameObject.name == "BarraStress")
             {
                 restaStress();
                 cas2 = false;
@@ -70,7 +69,7 @@ public class Energia : MonoBehaviour
         }
 
 
-        if (gameObject.name == "Barra" && INICIO.LinON == tr)
+        if (gameObject.name == "Barra" && INICIO.LinON == true)
         {
             is2 = is2 + 0.01f * Time.deltaTime;
             if (is2 >= 100000)

@@ -20,7 +20,6 @@ public class Enganche : MonoBehaviour
 
     void Update()
     {
-	  Boolean tr=true;	
       int tilt;
       Quaternion rot;
       int tilt2;
@@ -30,7 +29,7 @@ public class Enganche : MonoBehaviour
       {
 			// While Mover is set, the player is snapped here every frame and the camera's x
 			// rotation component is zeroed.
-			if(Mover == tr) 
+			if(Mover == true) 
 			{
 				Player.position = new Vector3(-129.25f, -0.3f, -5.726f);
 				tilt = 0;
@@ -40,12 +39,12 @@ public class Enganche : MonoBehaviour
 			}
 			
 			// The Animator runs only while the flag is set.
-			if(INICIO.Enganche==tr) GetComponent<Animator>().enabled = true;
+			if(INICIO.Enganche== true) GetComponent<Animator>().enabled = true;
             if(!INICIO.Enganche) GetComponent<Animator>().enabled = false;
 			
 		  // QuitaEnganche is a one-shot: it clears itself and the flag, which stops the Animator
 		  // on the next frame.
-		  if(QuitaEnganche == tr && INICIO.Enganche == tr) 
+		  if(QuitaEnganche == true && INICIO.Enganche == true) 
 		  {
 			   QuitaEnganche = false;
 			   INICIO.Enganche = false;
@@ -54,7 +53,7 @@ public class Enganche : MonoBehaviour
 		
 	  if (gameObject.name == "Colgado2")
 	  {
-		   if(Mover == tr) 
+		   if(Mover == true) 
 		   {
 			 Player.position = new Vector3(-102.58f, 1.83f, -5.726f);
 			 tilt2 = 0;
@@ -63,10 +62,10 @@ public class Enganche : MonoBehaviour
 			 CAM.localRotation = rot2;
 		   }
 		   
-		   if(INICIO.Enganche2 == tr) GetComponent<Animator>().enabled = true;
+		   if(INICIO.Enganche2 == true) GetComponent<Animator>().enabled = true;
            if(!INICIO.Enganche2) GetComponent<Animator>().enabled = false;
 		   
-		 if(QuitaEnganche == tr && INICIO.Enganche2 == tr) 
+		 if(QuitaEnganche == true && INICIO.Enganche2 == true) 
 		 {
 			 QuitaEnganche = false;
 			 INICIO.Enganche2 = false;

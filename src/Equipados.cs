@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -45,14 +44,13 @@ public class Equipados : MonoBehaviour
 
     public virtual new void Update()
     {
-        object obj = true;
         // Exactly one of MenuBtn and Menu is active at a time.
         if (!INICIO.MENU)
         {
             MenuBtn.SetActive( true);
             Menu.SetActive( false);
         }
-        if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(INICIO.MENU, obj))
+        if(INICIO.MENU == true)
         {
             MenuBtn.SetActive( false);
             Menu.SetActive( true);

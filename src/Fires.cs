@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -44,7 +43,6 @@ public class Fires : MonoBehaviour
 
     public virtual new void Update()
     {
-        object obj = true;
         // Stages 0 and 1 and below show the unlit fire spot without the bottle.
         if (INICIO.GarrafaTrapo <= 1){
             Garrafa.SetActive( false);
@@ -67,7 +65,7 @@ public class Fires : MonoBehaviour
         }
         // Fin is checked last, so when it is true it overrides the stage layouts in the same frame
         // and leaves only Decal visible.
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Fin, obj)){
+        if (Fin == true){
             Garrafa.SetActive( false);
             Fuego.SetActive( false);
             Mecha.SetActive( false);

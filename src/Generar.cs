@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -20,7 +19,6 @@ public class Generar : MonoBehaviour
 
     public virtual new void Update()
     {
-        object obj = true;
         // "VIDEO" spawns once and then deactivates itself, which stops its Update.
         if (base.gameObject.name == "VIDEO"){
             var gameObject = (GameObject)UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
@@ -28,7 +26,7 @@ public class Generar : MonoBehaviour
         }
         // Only "GeneraCandado" reacts. It spawns a child and clears GeneCand, giving one spawn
         // each time the flag is raised.
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(INICIO.GeneCand, obj)){
+        if (INICIO.GeneCand == true){
             if (!(base.gameObject.name != "GeneraCandado")){
                 var gameObject2 = (GameObject)UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
                 gameObject2.transform.parent = base.gameObject.transform;
@@ -36,12 +34,12 @@ public class Generar : MonoBehaviour
             }
         }
         // "Golpes1" spawns a child each time GeneCand3 is raised and clears it.
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(INICIO.GeneCand3, obj) && base.gameObject.name == "Golpes1"){
+        if (INICIO.GeneCand3 == true && base.gameObject.name == "Golpes1"){
             var gameObject3 = (GameObject)UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
             gameObject3.transform.parent = base.gameObject.transform;
             INICIO.GeneCand3 = false;
         }
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(INICIO.GeneCand2, obj)){
+        if (INICIO.GeneCand2 == true){
             // Same one-shot pattern as above, on GeneCand2 for "GeneraCandado2".
             if (!(base.gameObject.name != "GeneraCandado2")){
                 var gameObject4 = (GameObject)UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);

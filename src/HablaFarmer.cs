@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -13,10 +12,9 @@ public class HablaFarmer : MonoBehaviour
 
     public virtual new void Update()
     {
-        object obj = true;
         // The Habla2 check runs second, so it wins and hides v when both hold.
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(INICIO.Habla, (object)true)) v.SetActive( true);
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(INICIO.Habla2, obj)) v.SetActive( false);
+        if (INICIO.Habla == 1) v.SetActive( true);
+        if (INICIO.Habla2 == true) v.SetActive( false);
     }
 
     public virtual new void Main()

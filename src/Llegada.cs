@@ -11,13 +11,12 @@ public class Llegada : MonoBehaviour
 	public int IDaCargar;
 	public virtual System.Collections.IEnumerator Start()
 	{
-		var True = true;
 		// Waits before looking up "Player" so the object exists after the scene loads.
 		yield return new WaitForSeconds(0.1f);
 		Player = GameObject.Find("Player");
 		// Only the arrival point whose IDaCargar matches the target set by the exit moves the
 		// player; every other arrival point in the scene leaves it alone.
-		if (INICIO.SALIDA == True && IDaCargar == INICIO.ObjetivoCarga)
+		if (INICIO.SALIDA == true && IDaCargar == INICIO.ObjetivoCarga)
 		{
 			yield return new WaitForSeconds(0.2f);
 			Player.transform.position = gameObject.transform.position;

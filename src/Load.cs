@@ -33,9 +33,8 @@ public class Load : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		var True = true;
 		// LOAD starts one carga.
-		if (LOAD == True)
+		if (LOAD == true)
 		{
 			LOAD = false;
 			StartCoroutine(carga());

@@ -17,10 +17,9 @@ public class Salida : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		var True = true;
 		// Touch-driven exits fire only while a fade is running and COLISION.ID equals
 		// IDInterUsaToque; tui latches after the first trigger so the coroutine starts only once.
-		if (UsaToque == True && INICIO.FADES == True && COLISION.ID == IDInterUsaToque && tui == false)
+		if (UsaToque == true && INICIO.FADES == true && COLISION.ID == IDInterUsaToque && tui == false)
 		{
 			tui = true;
 			StartCoroutine(salida());
@@ -28,9 +27,8 @@ public class Salida : MonoBehaviour
 	}
 	public virtual IEnumerator OnTriggerEnter(Collider Col)
 	{
-		var True = true;
 		// Exits set to UsaToque ignore trigger contact and leave only through Update.
-		if (UsaToque == True)
+		if (UsaToque == true)
 		{
 			yield break;
 		}

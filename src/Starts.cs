@@ -11,8 +11,7 @@ public class Starts : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        var b = true;
-        if (this.a == b) this.StartCoroutine(this.Carga1());
+        if (this.a == true) this.StartCoroutine(this.Carga1());
     }
 
     public virtual void Update()

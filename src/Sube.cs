@@ -12,10 +12,9 @@ public class Sube : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        var a = true;
         // On every frame that Subir is true, this sets Sube to 1 and starts another coroutine that
         // sets it back to 0 one second later.
-        if (INICIO.Subir == a) 
+        if (INICIO.Subir == true) 
         {
             Anix.SetInteger("Sube", 1);
             StartCoroutine(sper());

@@ -13,7 +13,6 @@ public class SubeBaja : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        var a = true;
 
         // Baja shows while BAJA is false and Sube while it is true, so exactly one of the two is
         // active.
@@ -23,7 +22,7 @@ public class SubeBaja : UnityEngine.MonoBehaviour
             Baja.SetActive(true);
         }
 
-        if (INICIO.BAJA == a)
+        if (INICIO.BAJA == true)
         {
             this.Sube.SetActive(true);
             Baja.SetActive(false);

@@ -18,12 +18,11 @@ public class Tocar : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void OnTriggerStay(UnityEngine.Collider other)
     {
-        var a = true;
 
         if (other.name != "Player")
             if ((UnityEngine.BoxCollider) other.GetComponent(typeof(UnityEngine.BoxCollider)) != null)
             {
-                if (((UnityEngine.BoxCollider) other.GetComponent(typeof(UnityEngine.BoxCollider))).isTrigger == a)
+                if (((UnityEngine.BoxCollider) other.GetComponent(typeof(UnityEngine.BoxCollider))).isTrigger == true)
                 {
                 }
                 else

@@ -43,18 +43,17 @@ public class ToqueSkin : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool yes = true;
-		if (INICIO.Cargar == yes)
+		if (INICIO.Cargar == true)
 			return;
-		if (INICIO.Error3 == yes)
+		if (INICIO.Error3 == true)
 			return;
-		if (INICIO.BtnInvet == yes)
+		if (INICIO.BtnInvet == true)
 			return;
-		if (INICIO.Error == yes)
+		if (INICIO.Error == true)
 		{
 			Error.SetActive(true);
 		}
-		if (INICIO.Hablando == yes)
+		if (INICIO.Hablando == true)
 		{
 			Hablar.SetActive(true);
 		}
@@ -68,7 +67,7 @@ public class ToqueSkin : MonoBehaviour
 			{
 				Error.SetActive(false);
 			}
-			if (INICIO.Error2 == yes)
+			if (INICIO.Error2 == true)
 			{
 				Error2.SetActive(true);
 			}
@@ -77,7 +76,7 @@ public class ToqueSkin : MonoBehaviour
 				Error2.SetActive(false);
 			}
 		}
-		if (Colisionado.Coger == yes)
+		if (Colisionado.Coger == true)
 		{
 			Hand.SetActive(true);
 			Objetiv.SetActive(false);
@@ -87,7 +86,7 @@ public class ToqueSkin : MonoBehaviour
 			Hand.SetActive(false);
 			Objetiv.SetActive(true);
 		}
-		if (VIDEO.Ver == yes)
+		if (VIDEO.Ver == true)
 		{
 			Store.SetActive(true);
 		}
@@ -394,7 +393,7 @@ public class ToqueSkin : MonoBehaviour
 						}
 						if (Colisionado.colisiOK.name == "Entrada")
 						{
-							if (INICIO.LinON == yes)
+							if (INICIO.LinON == true)
 							{
 								INICIO.INTER[24] = 1;
 								INICIO.INTER[48] = 1;
@@ -433,7 +432,7 @@ public class ToqueSkin : MonoBehaviour
 						}
 						if (Colisionado.colisiOK.name == "Sal")
 						{
-							if (INICIO.LinON == yes)
+							if (INICIO.LinON == true)
 							{
 								INICIO.Sal = 1;
 								StartCoroutine(Genera());
@@ -447,7 +446,7 @@ public class ToqueSkin : MonoBehaviour
 						}
 						if (Colisionado.colisiOK.name == "Hammer")
 						{
-							if (INICIO.LinON == yes)
+							if (INICIO.LinON == true)
 							{
 								INICIO.Hammer = 1;
 								StartCoroutine(Genera());
@@ -466,7 +465,7 @@ public class ToqueSkin : MonoBehaviour
 						}
 						if (Colisionado.colisiOK.name == "Cajon29")
 						{
-							if (INICIO.LinON == yes)
+							if (INICIO.LinON == true)
 							{
 								INICIO.INTER[29] = 1;
 								StartCoroutine(Genera());
@@ -479,7 +478,7 @@ public class ToqueSkin : MonoBehaviour
 						}
 						if (Colisionado.colisiOK.name == "Cajon28")
 						{
-							if (INICIO.LinON == yes)
+							if (INICIO.LinON == true)
 							{
 								INICIO.INTER[28] = 1;
 								StartCoroutine(Genera());
@@ -1831,7 +1830,7 @@ public class ToqueSkin : MonoBehaviour
 							StartCoroutine(Genera());
 							return;
 						}
-						if (Colisionado.colisiOK.name == "SOLDADO" || INICIO.MasLee == yes)
+						if (Colisionado.colisiOK.name == "SOLDADO" || INICIO.MasLee == true)
 						{
 							INICIO.RETARD = true;
 							if (INICIO.Habla == 0 && !INICIO.H)
@@ -2818,7 +2817,7 @@ public class ToqueSkin : MonoBehaviour
 						{
 							if (INICIO.EquipoON == "Llave3")
 							{
-								if (INICIO.BUY == yes && INICIO.INTER[11] == 0)
+								if (INICIO.BUY == true && INICIO.INTER[11] == 0)
 								{
 									INICIO.EquipoON = null;
 									INICIO.INTER[11] = 1;
@@ -2970,7 +2969,7 @@ public class ToqueSkin : MonoBehaviour
 								INICIO.Seguro2 = true;
 							}
 						}
-						if (INICIO.Seguro2 == yes && hit.collider.gameObject.name == "KO")
+						if (INICIO.Seguro2 == true && hit.collider.gameObject.name == "KO")
 						{
 							EXERROR.SetActive(false);
 							((AudioSource)GetComponent(typeof(AudioSource))).Play();
@@ -2978,7 +2977,7 @@ public class ToqueSkin : MonoBehaviour
 							INICIO.RETARD = false;
 							INICIO.Seguro2 = false;
 						}
-						if (INICIO.Seguro2 == yes && hit.collider.gameObject.name == "OK")
+						if (INICIO.Seguro2 == true && hit.collider.gameObject.name == "OK")
 						{
 							EXERROR.SetActive(false);
 							((AudioSource)GetComponent(typeof(AudioSource))).Play();
@@ -2988,7 +2987,7 @@ public class ToqueSkin : MonoBehaviour
 							INICIO.Salvar = true;
 							INICIO.Seguro2 = false;
 						}
-						if (INICIO.Seguro2 == yes)
+						if (INICIO.Seguro2 == true)
 							return;
 						if (hit.collider.gameObject.name == "ExitStore")
 						{
@@ -3006,19 +3005,19 @@ public class ToqueSkin : MonoBehaviour
 							((AudioSource)GetComponent(typeof(AudioSource))).Play();
 							INICIO.Cargar = true;
 						}
-						if (hit.collider.gameObject.name == "BAJA" && INICIO.CONTACTO == yes)
+						if (hit.collider.gameObject.name == "BAJA" && INICIO.CONTACTO == true)
 						{
 							((AudioSource)GetComponent(typeof(AudioSource))).Play();
 							INICIO.BAJA = true;
 						}
-						else if (hit.collider.gameObject.name == "SUBE" && INICIO.CONTACTO == yes)
+						else if (hit.collider.gameObject.name == "SUBE" && INICIO.CONTACTO == true)
 						{
 							((AudioSource)GetComponent(typeof(AudioSource))).Play();
 							INICIO.BAJA = false;
 						}
 						else if (hit.collider.gameObject.name == "OK+" && INICIO.Habla < 2)
 						{
-							if (INICIO.Hablando == yes)
+							if (INICIO.Hablando == true)
 							{
 								INICIO.Habla++;
 								INICIO.MasLee = true;
@@ -3064,7 +3063,7 @@ public class ToqueSkin : MonoBehaviour
 								((AudioSource)hit.collider.gameObject.GetComponent(typeof(AudioSource))).Play();
 								INICIO.LinON = true;
 							}
-							else if (INICIO.LinternaBateria == 1 && hit.collider.gameObject.name == "LinternaBaterias" && INICIO.LinON == yes)
+							else if (INICIO.LinternaBateria == 1 && hit.collider.gameObject.name == "LinternaBaterias" && INICIO.LinON == true)
 							{
 								((AudioSource)hit.collider.gameObject.GetComponent(typeof(AudioSource))).Play();
 								INICIO.LinON = false;
@@ -3075,7 +3074,7 @@ public class ToqueSkin : MonoBehaviour
 								INICIO.SueloPisa = 0;
 								INICIO.MaskOn = true;
 							}
-							else if (INICIO.Mascara == 1 && hit.collider.gameObject.name == "MASKo" && INICIO.MaskOn == yes)
+							else if (INICIO.Mascara == 1 && hit.collider.gameObject.name == "MASKo" && INICIO.MaskOn == true)
 							{
 								((AudioSource)GetComponent(typeof(AudioSource))).Play();
 								INICIO.MaskOn = false;

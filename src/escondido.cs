@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -11,10 +10,9 @@ public class escondido : MonoBehaviour
 
     public virtual new void Update()
     {
-        object obj = true;
         // The collider is off only while INTER[55] is 0, the light is off and BAJA is true. Any
         // other state turns it back on every frame.
-        if (INICIO.INTER[55] == 0 && !INICIO.LinON && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(INICIO.BAJA, obj))
+        if (INICIO.INTER[55] == 0 && !INICIO.LinON && INICIO.BAJA == true)
         {
             ((BoxCollider)GetComponent(typeof(BoxCollider))).enabled = false;
         }

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -11,9 +10,8 @@ public class fade : MonoBehaviour
 
     public virtual new void Update()
     {
-        object obj = true;
         // Animator "Estados" is 2 while FADES is true and 1 while false. An Animator is required.
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(INICIO.FADES, obj)) ((Animator)GetComponent(typeof(Animator))).SetInteger("Estados", 2);
+        if (INICIO.FADES == true) ((Animator)GetComponent(typeof(Animator))).SetInteger("Estados", 2);
         if (!INICIO.FADES) ((Animator)GetComponent(typeof(Animator))).SetInteger("Estados", 1);
     }
 

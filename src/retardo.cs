@@ -14,7 +14,6 @@ public class retardo : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        var a = true;
 
         // Each frame, obj mirrors the Error flag that matches this object's name; any other name
         // leaves obj untouched. Each false/true pair is exclusive, so their order does not matter.
@@ -24,11 +23,11 @@ public class retardo : UnityEngine.MonoBehaviour
 
         if (INICIO.Error3 == false && this.gameObject.name == "Error3") obj.SetActive(false);
 
-        if (INICIO.Error == a && this.gameObject.name == "Error") obj.SetActive(true);
+        if (INICIO.Error == true && this.gameObject.name == "Error") obj.SetActive(true);
 
-        if (INICIO.Error2 == a && this.gameObject.name == "Error2") obj.SetActive(true);
+        if (INICIO.Error2 == true && this.gameObject.name == "Error2") obj.SetActive(true);
 
-        if (INICIO.Error3 == a && this.gameObject.name == "Error3") obj.SetActive(true);
+        if (INICIO.Error3 == true && this.gameObject.name == "Error3") obj.SetActive(true);
     }
 
     public virtual void Main()

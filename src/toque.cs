@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Boo.Lang;
 using UnityEngine;
 
 [Serializable]
@@ -49,32 +48,29 @@ public partial class toque : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		// flag is always true; each comparison against it reads as a plain test of the INICIO
-		// bool.
-		bool flag = true;
 		// Equipo1 falls back to NADA so the later Equipo1.name checks have an object to read when
 		// nothing is equipped.
 		if (INICIO.Equipo1 == null)
 		{
 			INICIO.Equipo1 = NADA;
 		}
-		if (INICIO.ESPERA == flag)
+		if (INICIO.ESPERA == true)
 		{
 			Esperando();
 		}
-		else if (INICIO.Cargar != flag)
+		else if (INICIO.Cargar != true)
 		{
-			if (INICIO.Error != flag)
+			if (INICIO.Error != true)
 			{
-				if (INICIO.Hablando != flag)
+				if (INICIO.Hablando != true)
 				{
-					if (INICIO.Error2 != flag)
+					if (INICIO.Error2 != true)
 					{
-						if (INICIO.Error3 != flag)
+						if (INICIO.Error3 != true)
 						{
-							if (INICIO.BtnInvet != flag)
+							if (INICIO.BtnInvet != true)
 							{
-								if (INICIO.RETARD != flag)
+								if (INICIO.RETARD != true)
 								{
 									// Only the first touch is used; further fingers are ignored.
 									if (Input.touchCount > 0)
@@ -152,7 +148,7 @@ public partial class toque : MonoBehaviour
 												// While the options panel is open, only the option
 												// buttons above respond; Start, Continue, Tutorial
 												// and Exit are blocked.
-												if (INICIO.Opt == flag)
+												if (INICIO.Opt == true)
 												{
 													return;
 												}
@@ -407,7 +403,7 @@ public partial class toque : MonoBehaviour
 													// message is shown instead.
 													if (hitInfo.collider.gameObject.name == "FuseCoger")
 													{
-														if (INICIO.LinON == flag)
+														if (INICIO.LinON == true)
 														{
 															if (Control.COLISION.name == "Fuse")
 															{
@@ -423,7 +419,7 @@ public partial class toque : MonoBehaviour
 													}
 													if (hitInfo.collider.gameObject.name == "DinamitaCoger")
 													{
-														if (INICIO.LinON == flag)
+														if (INICIO.LinON == true)
 														{
 															if (Control.COLISION.name == "Dinamita")
 															{
@@ -445,7 +441,7 @@ public partial class toque : MonoBehaviour
 													}
 													if (hitInfo.collider.gameObject.name == "Llave2Coger")
 													{
-														if (INICIO.LinON == flag)
+														if (INICIO.LinON == true)
 														{
 															if (Control.COLISION.name == "Llave2")
 															{
@@ -461,7 +457,7 @@ public partial class toque : MonoBehaviour
 													}
 													if (hitInfo.collider.gameObject.name == "GuantesCoger")
 													{
-														if (INICIO.LinON == flag)
+														if (INICIO.LinON == true)
 														{
 															if (Control.COLISION.name == "Guantes")
 															{
@@ -477,7 +473,7 @@ public partial class toque : MonoBehaviour
 													}
 													if (hitInfo.collider.gameObject.name == "TuboCoger")
 													{
-														if (INICIO.LinON == flag)
+														if (INICIO.LinON == true)
 														{
 															if (Control.COLISION.name == "Tubo")
 															{
@@ -493,7 +489,7 @@ public partial class toque : MonoBehaviour
 													}
 													if (hitInfo.collider.gameObject.name == "Llave3Coger")
 													{
-														if (INICIO.LinON == flag)
+														if (INICIO.LinON == true)
 														{
 															if (Control.COLISION.name == "Llave3")
 															{
@@ -509,7 +505,7 @@ public partial class toque : MonoBehaviour
 													}
 													if (hitInfo.collider.gameObject.name == "Llave4Coger")
 													{
-														if (INICIO.LinON == flag)
+														if (INICIO.LinON == true)
 														{
 															if (Control.COLISION.name == "Llave4")
 															{
@@ -525,7 +521,7 @@ public partial class toque : MonoBehaviour
 													}
 													if (hitInfo.collider.gameObject.name == "Llave5Coger")
 													{
-														if (INICIO.LinON == flag)
+														if (INICIO.LinON == true)
 														{
 															if (Control.COLISION.name == "Llave5")
 															{
@@ -541,7 +537,7 @@ public partial class toque : MonoBehaviour
 													}
 													if (hitInfo.collider.gameObject.name == "BarraCoger")
 													{
-														if (INICIO.LinON == flag)
+														if (INICIO.LinON == true)
 														{
 															if (Control.COLISION.name == "Barra")
 															{
@@ -558,7 +554,7 @@ public partial class toque : MonoBehaviour
 													// With the light on, touching a fuse box while Fuse
 													// is below 2 shows the fuse message; Fuse 2 appears
 													// to mean already used.
-													if (hitInfo.collider.gameObject.tag == "NoFuse" && INICIO.Fuse < 2 && INICIO.LinON == flag)
+													if (hitInfo.collider.gameObject.tag == "NoFuse" && INICIO.Fuse < 2 && INICIO.LinON == true)
 													{
 														INICIO.RETARD = true;
 														if (INICIO.Idioma == 0)
@@ -573,7 +569,7 @@ public partial class toque : MonoBehaviour
 														{
 															INICIO.error = "Você precisa de um fusível!";
 														}
-														INICIO.Error = flag;
+														INICIO.Error = true;
 													}
 													// Ends the tap when TuboCoger is touched before the
 													// pipe has been collected, so the door and elevator
@@ -582,7 +578,7 @@ public partial class toque : MonoBehaviour
 													{
 														return;
 													}
-													if (hitInfo.collider.gameObject.name == "Tumba" && INICIO.Equipo1.name != "Pala" && INICIO.LinON == flag)
+													if (hitInfo.collider.gameObject.name == "Tumba" && INICIO.Equipo1.name != "Pala" && INICIO.LinON == true)
 													{
 														INICIO.RETARD = true;
 														if (INICIO.Idioma == 0)
@@ -597,13 +593,13 @@ public partial class toque : MonoBehaviour
 														{
 															INICIO.error = "Você precisa de uma pá!";
 														}
-														INICIO.Error = flag;
+														INICIO.Error = true;
 													}
 													// Placing the dynamite sets Dinamita to 2 and raises
 													// INTER[26].
 													if (INICIO.Equipo1 != null && hitInfo.collider.gameObject.name == "DejaBomba" && INICIO.Equipo1.name == "Dinamita")
 													{
-														if (INICIO.LinON == flag)
+														if (INICIO.LinON == true)
 														{
 															if (Control.COLISION.name == "Bombar")
 															{
@@ -635,13 +631,13 @@ public partial class toque : MonoBehaviour
 												if (Control.COLISION != null && Control.COLISION.tag == "AscensorOK" && hitInfo.collider.gameObject.name == "BotonAscensor" && INICIO.Fuse != 2)
 												{
 													INICIO.RETARD = true;
-													INICIO.Error2 = flag;
+													INICIO.Error2 = true;
 													return;
 												}
 												else if (Control.COLISION != null && Control.COLISION.tag == "AscensorOK" && hitInfo.collider.gameObject.name == "BotonAscensor" && INICIO.Fuse == 2)
 												{
 													Genera();
-													INICIO.FADES = flag;
+													INICIO.FADES = true;
 													return;
 												}
 												if (INICIO.Equipo1 != null && hitInfo.collider.gameObject.name == "PicaporteA")
@@ -684,7 +680,7 @@ public partial class toque : MonoBehaviour
 														{
 															INICIO.error = "Você não pode fazer isso!";
 														}
-														INICIO.Error = flag;
+														INICIO.Error = true;
 													}
 												}
 												// The door, machine and lever checks below need
@@ -715,7 +711,7 @@ public partial class toque : MonoBehaviour
 															{
 																INICIO.error = "Você precisa de uma tubulação!";
 															}
-															INICIO.Error = flag;
+															INICIO.Error = true;
 														}
 													}
 													if (INICIO.Equipo1 != null && hitInfo.collider.gameObject.name == "PicaporteC" && hitInfo.collider.gameObject.tag == "Cerrado" && INICIO.Equipo1.name == "Destor")
@@ -838,7 +834,7 @@ public partial class toque : MonoBehaviour
 											}
 											// The animation of the previous arrow is stopped
 											// before the new arrow is handled.
-											if (INICIO.GAS == flag)
+											if (INICIO.GAS == true)
 											{
 												if (Arrows.GetComponent<Animator>() != null) Arrows.GetComponent<Animator>().enabled = false;
 												INICIO.GAS = false;
@@ -877,7 +873,7 @@ public partial class toque : MonoBehaviour
 											}
 											if (INICIO.TocarI == "Left" && INICIO.TocarF == "Front" && INICIO.TocarD == string.Empty && INICIO.TocarB == string.Empty)
 											{
-												INICIO.GAS = flag;
+												INICIO.GAS = true;
 												float z = 0f;
 												if (Camera.main != null)
 												{
@@ -885,11 +881,11 @@ public partial class toque : MonoBehaviour
 												}
 												if (hitInfo.collider.gameObject.name == "FlechaCSI")
 												{
-													((Animator)GameObject.Find("ImgUI/Frente").GetComponent(typeof(Animator))).enabled = flag;
+													((Animator)GameObject.Find("ImgUI/Frente").GetComponent(typeof(Animator))).enabled = true;
 												}
 												else
 												{
-													((Animator)hitInfo.collider.gameObject.GetComponent(typeof(Animator))).enabled = flag;
+													((Animator)hitInfo.collider.gameObject.GetComponent(typeof(Animator))).enabled = true;
 												}
 												// With ||, this test is true for every angle, so the
 												// /6 branch always runs first. The window test below
@@ -928,7 +924,7 @@ public partial class toque : MonoBehaviour
 											}
 											else if (INICIO.TocarD == "Right" && INICIO.TocarF == "Front" && INICIO.TocarI == string.Empty && INICIO.TocarB == string.Empty)
 											{
-												INICIO.GAS = flag;
+												INICIO.GAS = true;
 												float num = 0f;
 												if (Camera.main != null)
 												{
@@ -936,11 +932,11 @@ public partial class toque : MonoBehaviour
 												}
 												if (hitInfo.collider.gameObject.name == "FlechaCID")
 												{
-													((Animator)GameObject.Find("ImgUI/Frente").GetComponent(typeof(Animator))).enabled = flag;
+													((Animator)GameObject.Find("ImgUI/Frente").GetComponent(typeof(Animator))).enabled = true;
 												}
 												else
 												{
-													((Animator)hitInfo.collider.gameObject.GetComponent(typeof(Animator))).enabled = flag;
+													((Animator)hitInfo.collider.gameObject.GetComponent(typeof(Animator))).enabled = true;
 												}
 												// Same layout for front-right; the window here is
 												// 300..320 for /3 and 280..300 for /1.9.
@@ -975,7 +971,7 @@ public partial class toque : MonoBehaviour
 											}
 											else if (INICIO.TocarD == "Right" && INICIO.TocarB == "Back" && INICIO.TocarI == string.Empty && INICIO.TocarF == string.Empty)
 											{
-												INICIO.GAS = flag;
+												INICIO.GAS = true;
 												float num2 = 0f;
 												if (Camera.main != null)
 												{
@@ -983,11 +979,11 @@ public partial class toque : MonoBehaviour
 												}
 												if (hitInfo.collider.gameObject.name == "FlechaCID")
 												{
-													((Animator)GameObject.Find("ImgUI/Frente").GetComponent(typeof(Animator))).enabled = flag;
+													((Animator)GameObject.Find("ImgUI/Frente").GetComponent(typeof(Animator))).enabled = true;
 												}
 												else
 												{
-													((Animator)hitInfo.collider.gameObject.GetComponent(typeof(Animator))).enabled = flag;
+													((Animator)hitInfo.collider.gameObject.GetComponent(typeof(Animator))).enabled = true;
 												}
 												if (num2 >= 280f || num2 <= 320f)
 												{
@@ -1023,39 +1019,39 @@ public partial class toque : MonoBehaviour
 											}
 											else if (INICIO.TocarF == "Front" && INICIO.TocarI == "Left" && INICIO.TocarD == string.Empty && INICIO.TocarB == string.Empty)
 											{
-												INICIO.GAS = flag;
+												INICIO.GAS = true;
 											}
 											else if (INICIO.TocarF == "Front" && INICIO.TocarD == "Right" && INICIO.TocarI == string.Empty && INICIO.TocarB == string.Empty)
 											{
-												INICIO.GAS = flag;
+												INICIO.GAS = true;
 											}
 											else if (INICIO.TocarB == "Back" && INICIO.TocarD == "Right" && INICIO.TocarI == string.Empty && INICIO.TocarF == string.Empty)
 											{
-												INICIO.GAS = flag;
+												INICIO.GAS = true;
 											}
 											else if (INICIO.TocarF == "Front" && INICIO.TocarI == string.Empty && INICIO.TocarD == string.Empty && INICIO.TocarB == string.Empty)
 											{
 												Arrows.GetComponent<Animator>().speed = Load.arrowangle;
 												INICIO.SPEED = Load.arrowangle;
-												INICIO.GAS = flag;
+												INICIO.GAS = true;
 											}
 											else if (INICIO.TocarB == "Back" && INICIO.TocarF == string.Empty && INICIO.TocarI == string.Empty && INICIO.TocarD == string.Empty)
 											{
 												Arrows.GetComponent<Animator>().speed = Load.arrowangle;
 												INICIO.SPEED = Load.arrowangle;
-												INICIO.GAS = flag;
+												INICIO.GAS = true;
 											}
 											else if (INICIO.TocarD == "Right" && INICIO.TocarF == string.Empty && INICIO.TocarB == string.Empty && INICIO.TocarI == string.Empty)
 											{
 												Arrows.GetComponent<Animator>().speed = Load.arrowangle;
 												INICIO.SPEED = Load.arrowangle;
-												INICIO.GAS = flag;
+												INICIO.GAS = true;
 											}
 											else if (INICIO.TocarI == "Left" && INICIO.TocarF == string.Empty && INICIO.TocarB == string.Empty && INICIO.TocarD == string.Empty)
 											{
 												Arrows.GetComponent<Animator>().speed = Load.arrowangle;
 												INICIO.SPEED = Load.arrowangle;
-												INICIO.GAS = flag;
+												INICIO.GAS = true;
 											}
 										}
 									}
