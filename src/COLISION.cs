@@ -17,7 +17,7 @@ public class COLISION : MonoBehaviour
     /// Alto is the standing height; Update below writes the same 2.14 directly and does not read
     /// this field.
     /// </summary>
-    public float Alto = ((float) 2.14);
+    public float Alto = 2.14f;
     public CapsuleCollider Control;
     public COLISION()
     : base()

@@ -16,7 +16,7 @@ public class CargaOBJ : MonoBehaviour
 	/// </summary>
 	public virtual void Pat()
 	{
-		Obj.speed = (float)1000;
+		Obj.speed = 1000;
 		Destroy(Obj2);
 	}
 	public virtual void Main()

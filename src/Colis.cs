@@ -27,7 +27,7 @@ public class Colis : MonoBehaviour
         //Trash = Tirar
         if (Col.tag == "Objeto" && gameObject.name == "Trash")
         {
-            ((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).enabled = true;
+            GetComponent<SpriteRenderer>().enabled = true;
             // While an item overlaps the trash slot, its sprite is shown and Eliminar is raised.
             INICIO.Eliminar = true;
         }
@@ -55,7 +55,7 @@ public class Colis : MonoBehaviour
                 {
                     // While Equipo1 is held, a different item touching the Equipo1 slot takes the
                     // slot, and that item is moved to PosIniX, PosIniY.
-                    if (Col.tag == "Objeto" && gameObject.name == "Equipo1" && ((UnityEngine.Object) Col).name != ((UnityEngine.Object) INICIO.Equipo1).name)
+                    if (Col.tag == "Objeto" && gameObject.name == "Equipo1" && Col.name != INICIO.Equipo1.name)
                     {
                         INICIO.Equipo1 = Col.gameObject;
                         Vector3 b = Col.transform.position;
@@ -77,7 +77,7 @@ public class Colis : MonoBehaviour
         INICIO.Eliminar = false;
         if (gameObject.name == "Trash")
         {
-            ((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).enabled = false;
+            GetComponent<SpriteRenderer>().enabled = false;
         }
         if (gameObject.name == "Suma1")
         {

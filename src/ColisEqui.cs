@@ -24,7 +24,7 @@ public class ColisEqui : MonoBehaviour
     {
         // Comparing by name means an object with the same name as the equipped item does not count
         // as a different one.
-        if (INICIO.Equipo1 != null && ((UnityEngine.Object) Col).name != ((UnityEngine.Object) INICIO.Equipo1).name)
+        if (INICIO.Equipo1 != null && Col.name != INICIO.Equipo1.name)
         {
             Vector3 b = INICIO.Equipo1.transform.position;
             b.x = INICIO.PosIniX;

@@ -25,7 +25,7 @@ public class Danger : MonoBehaviour
 	   else
 	   {
 		   if (Col.name == "Player" && gameObject.name=="SUELO" && INICIO.Danger==false && INICIO.MaskOn==false) INICIO.Danger = true;
-		   if (Col.name == "Player" && gameObject.name=="SUELO" && INICIO.Danger== true && INICIO.MaskOn== true)INICIO.Danger = false;
+		   if (Col.name == "Player" && gameObject.name=="SUELO" && INICIO.Danger==true && INICIO.MaskOn==true)INICIO.Danger = false;
 		   
 		}	
 	

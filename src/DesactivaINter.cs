@@ -28,7 +28,7 @@ public class DesactivaINter : MonoBehaviour
             // Spawns the particle, then removes this component unless the object is Cableados.
             if (ParticleON == true)
             {
-                GameObject SortDobleX = Instantiate(Particle, gameObject.transform.position, rot) as GameObject;
+                Instantiate(Particle, gameObject.transform.position, rot);
                 if (gameObject.name != "Cableados") Destroy(this);
             }
         }

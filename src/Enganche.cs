@@ -39,7 +39,7 @@ public class Enganche : MonoBehaviour
 			}
 			
 			// The Animator runs only while the flag is set.
-			if(INICIO.Enganche== true) GetComponent<Animator>().enabled = true;
+			if(INICIO.Enganche==true) GetComponent<Animator>().enabled = true;
             if(!INICIO.Enganche) GetComponent<Animator>().enabled = false;
 			
 		  // QuitaEnganche is a one-shot: it clears itself and the flag, which stops the Animator

@@ -49,8 +49,8 @@ public class Farma : MonoBehaviour
         // spawn happens once. sper hides V1 and V2 0.3 s later.
         if (INICIO.INTER[31] == 4){
             if (INICIO.Sierra == 0){
-                GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
-                gameObject.transform.parent = base.gameObject.transform;
+                GameObject copia = UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
+                copia.transform.parent = base.gameObject.transform;
                 INICIO.INTER[31] = 5;
                 V3.SetActive( true);
                 StartCoroutine(sper());

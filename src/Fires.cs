@@ -28,7 +28,7 @@ public class Fires : MonoBehaviour
         if (INICIO.GarrafaTrapo == 3){
             Garrafa.SetActive( true);
             Mecha.SetActive( true);
-            ((Animator)GetComponent(typeof(Animator))).enabled = true;
+            GetComponent<Animator>().enabled = true;
         }
         if (INICIO.GarrafaTrapo == 4){
             Garrafa.SetActive( false);
@@ -57,7 +57,7 @@ public class Fires : MonoBehaviour
         if (INICIO.GarrafaTrapo == 3){
             Garrafa.SetActive( true);
             Mecha.SetActive( true);
-            ((Animator)GetComponent(typeof(Animator))).enabled = true;
+            GetComponent<Animator>().enabled = true;
             // Stage 3 moves to 4 after one frame, so a reload uses Start's stage-4 layout rather
             // than replaying the ignition.
             INICIO.GarrafaTrapo = 4;

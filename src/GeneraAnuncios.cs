@@ -29,7 +29,7 @@ public class GeneraAnuncios : MonoBehaviour
 		if (deg == false)
 		{
 			deg = true;
-			GameObject objeto = Instantiate(Objetivo, gameObject.transform.position, rot);
+			Instantiate(Objetivo, gameObject.transform.position, rot);
 			yield return new WaitForSeconds(Random.Range(1.2f, 2.55f));
 			deg = false;
 		}

@@ -21,35 +21,35 @@ public class Generar : MonoBehaviour
     {
         // "VIDEO" spawns once and then deactivates itself, which stops its Update.
         if (base.gameObject.name == "VIDEO"){
-            var gameObject = (GameObject)UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
+            UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
             base.gameObject.SetActive( false);
         }
         // Only "GeneraCandado" reacts. It spawns a child and clears GeneCand, giving one spawn
         // each time the flag is raised.
         if (INICIO.GeneCand == true){
             if (!(base.gameObject.name != "GeneraCandado")){
-                var gameObject2 = (GameObject)UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
-                gameObject2.transform.parent = base.gameObject.transform;
+                var copia = UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
+                copia.transform.parent = base.gameObject.transform;
                 INICIO.GeneCand = false;
             }
         }
         // "Golpes1" spawns a child each time GeneCand3 is raised and clears it.
         if (INICIO.GeneCand3 == true && base.gameObject.name == "Golpes1"){
-            var gameObject3 = (GameObject)UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
-            gameObject3.transform.parent = base.gameObject.transform;
+            var copia = UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
+            copia.transform.parent = base.gameObject.transform;
             INICIO.GeneCand3 = false;
         }
         if (INICIO.GeneCand2 == true){
             // Same one-shot pattern as above, on GeneCand2 for "GeneraCandado2".
             if (!(base.gameObject.name != "GeneraCandado2")){
-                var gameObject4 = (GameObject)UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
-                gameObject4.transform.parent = base.gameObject.transform;
+                var copia = UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
+                copia.transform.parent = base.gameObject.transform;
                 INICIO.GeneCand2 = false;
             }
         }
         // "child" spawns once and then destroys only this component. The GameObject stays.
         if (base.gameObject.name == "child"){
-            var gameObject5 = (GameObject)UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
+            UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
             UnityEngine.Object.Destroy(this);
         }
     }

@@ -27,9 +27,9 @@ public class Load : MonoBehaviour
 		Ancho = 1136;
 		Alto = 640;
 		Screen.SetResolution(1136, 640, true);
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1);
 		Ruta = Path.Combine(Application.persistentDataPath, "sth/");
-		((Animator)GetComponent(typeof(Animator))).enabled = true;
+		GetComponent<Animator>().enabled = true;
 	}
 	public virtual void Update()
 	{
@@ -44,7 +44,7 @@ public class Load : MonoBehaviour
 	{
 		INICIO.FirstLoad = true;
 		INICIO.Cargar = true;
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1);
 		Screen.SetResolution(1136, 640, true);
 		yield return new WaitForSeconds(0.1f);
 		Carg.SetActive(true);

@@ -11,7 +11,7 @@ public class RetardoBox : UnityEngine.MonoBehaviour
     public virtual IEnumerator Start()
     {
         yield return new UnityEngine.WaitForSeconds(2);
-        ((UnityEngine.BoxCollider) this.GetComponent(typeof(UnityEngine.BoxCollider))).enabled = true;
+        this.GetComponent<UnityEngine.BoxCollider>().enabled = true;
     }
 
     public virtual void Update()

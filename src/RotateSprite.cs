@@ -23,9 +23,9 @@ public class RotateSprite : MonoBehaviour
 		{
 			st = true;
 			yield return new WaitForSeconds(0.02f);
-			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).flipY = true;
+			GetComponent<SpriteRenderer>().flipY = true;
 			yield return new WaitForSeconds(0.02f);
-			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).flipY = false;
+			GetComponent<SpriteRenderer>().flipY = false;
 			st = false;
 		}
 	}

@@ -17,23 +17,20 @@ public class Save : UnityEngine.MonoBehaviour
         // 19, 37 or 70 is 1.
         if (INICIO.Stress <= 0)
         {
-            var a = 1000;
-            var b = this.gameObject.transform.position;
-            float c;
-            b.y = c = a;
-            UnityEngine.Vector3 d;
-            this.gameObject.transform.position = d = b;
+            var position = this.gameObject.transform.position;
+            position.y = 1000;
+            this.gameObject.transform.position = position;
         }
         else if (this.gameObject.name == "SAVE")
             if (INICIO.INTER[19] == 1 || INICIO.INTER[37] == 1 || INICIO.INTER[70] == 1)
             {
-                ((UnityEngine.BoxCollider) this.GetComponent(typeof(UnityEngine.BoxCollider))).enabled = false;
-                ((UnityEngine.SpriteRenderer) this.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
+                this.GetComponent<UnityEngine.BoxCollider>().enabled = false;
+                this.GetComponent<UnityEngine.SpriteRenderer>().enabled = false;
             }
             else
             {
-                ((UnityEngine.BoxCollider) this.GetComponent(typeof(UnityEngine.BoxCollider))).enabled = true;
-                ((UnityEngine.SpriteRenderer) this.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = true;
+                this.GetComponent<UnityEngine.BoxCollider>().enabled = true;
+                this.GetComponent<UnityEngine.SpriteRenderer>().enabled = true;
             }
     }
 

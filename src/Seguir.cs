@@ -13,20 +13,12 @@ public class Seguir : UnityEngine.MonoBehaviour
     {
         // Copies the target's x and z every frame but keeps this object's own height; target must
         // be assigned.
-        float a = this.target.transform.position.x;
-        var b = this.transform.position;
-        float c;
-        UnityEngine.Vector3 d;
-        float i;
-        b.x = i = a;
-        UnityEngine.Vector3 r;
-        this.transform.position = r = b;
-        c = this.target.transform.position.z;
-        d = this.transform.position;
-        float t;
-        d.z = t = c;
-        UnityEngine.Vector3 v;
-        this.transform.position = v = d;
+        var position = this.transform.position;
+        position.x = this.target.transform.position.x;
+        this.transform.position = position;
+        position = this.transform.position;
+        position.z = this.target.transform.position.z;
+        this.transform.position = position;
     }
 
     public virtual void Main()

@@ -17,9 +17,9 @@ public class SelectSprite : UnityEngine.MonoBehaviour
         // keeps the current one.
         if (this.gameObject.name == "GarrafaF")
         {
-            if (INICIO.GarrafaF == 1) ((UnityEngine.SpriteRenderer) this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = Sprite1;
+            if (INICIO.GarrafaF == 1) this.GetComponent<UnityEngine.SpriteRenderer>().sprite = Sprite1;
 
-            if (INICIO.GarrafaF == 2) ((UnityEngine.SpriteRenderer) this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = Sprite2;
+            if (INICIO.GarrafaF == 2) this.GetComponent<UnityEngine.SpriteRenderer>().sprite = Sprite2;
         }
     }
 

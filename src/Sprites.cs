@@ -21,21 +21,21 @@ public class Sprites : UnityEngine.MonoBehaviour
         // picks SP0–SP1.
         if (this.gameObject.name == "Guantes")
         {
-            if (INICIO.Guantes == 1) ((UnityEngine.SpriteRenderer) this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = SP0;
+            if (INICIO.Guantes == 1) this.GetComponent<UnityEngine.SpriteRenderer>().sprite = SP0;
 
-            if (INICIO.Guantes == 2) ((UnityEngine.SpriteRenderer) this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = SP1;
+            if (INICIO.Guantes == 2) this.GetComponent<UnityEngine.SpriteRenderer>().sprite = SP1;
         }
 
         // Trapo 1–4 picks SP0–SP3; a value of 0 or out of range keeps whatever sprite is showing.
         if (this.gameObject.name == "Trapo")
         {
-            if (INICIO.Trapo == 1) ((UnityEngine.SpriteRenderer) this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = SP0;
+            if (INICIO.Trapo == 1) this.GetComponent<UnityEngine.SpriteRenderer>().sprite = SP0;
 
-            if (INICIO.Trapo == 2) ((UnityEngine.SpriteRenderer) this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = SP1;
+            if (INICIO.Trapo == 2) this.GetComponent<UnityEngine.SpriteRenderer>().sprite = SP1;
 
-            if (INICIO.Trapo == 3) ((UnityEngine.SpriteRenderer) this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = SP2;
+            if (INICIO.Trapo == 3) this.GetComponent<UnityEngine.SpriteRenderer>().sprite = SP2;
 
-            if (INICIO.Trapo == 4) ((UnityEngine.SpriteRenderer) this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = SP3;
+            if (INICIO.Trapo == 4) this.GetComponent<UnityEngine.SpriteRenderer>().sprite = SP3;
         }
     }
 

@@ -20,9 +20,9 @@ public class Tocar : UnityEngine.MonoBehaviour
     {
 
         if (other.name != "Player")
-            if ((UnityEngine.BoxCollider) other.GetComponent(typeof(UnityEngine.BoxCollider)) != null)
+            if (other.GetComponent<UnityEngine.BoxCollider>() != null)
             {
-                if (((UnityEngine.BoxCollider) other.GetComponent(typeof(UnityEngine.BoxCollider))).isTrigger == true)
+                if (other.GetComponent<UnityEngine.BoxCollider>().isTrigger == true)
                 {
                 }
                 else

@@ -96,11 +96,10 @@ public class ToqueSkin : MonoBehaviour
 		}
 		if (Input.touchCount > 0)
 		{
-			if (GetComponent(typeof(Camera)) == null)
+			if (GetComponent<Camera>() == null)
 				return;
-			Ray ray = ((Camera)GetComponent(typeof(Camera))).ScreenPointToRay(Input.GetTouch(0).position);
+			Ray ray = GetComponent<Camera>().ScreenPointToRay(Input.GetTouch(0).position);
 			RaycastHit hit;
-			hit = default(RaycastHit);
 			if (Physics.Raycast(ray, out hit))
 			{
 				if (Input.GetTouch(0).phase == TouchPhase.Began && hit.collider.gameObject.name == "Sensi")
@@ -129,7 +128,7 @@ public class ToqueSkin : MonoBehaviour
 				{
 					if (hit.collider.gameObject.name == "HDOn")
 					{
-						((AudioSource)GetComponent(typeof(AudioSource))).Play();
+						GetComponent<AudioSource>().Play();
 						Screen.SetResolution(Load.Ancho / 2, Load.Alto / 2, true);
 						INICIO.SAltoON = false;
 						INICIO.HD = true;
@@ -137,7 +136,7 @@ public class ToqueSkin : MonoBehaviour
 					}
 					if (hit.collider.gameObject.name == "HDOff")
 					{
-						((AudioSource)GetComponent(typeof(AudioSource))).Play();
+						GetComponent<AudioSource>().Play();
 						Screen.SetResolution(Load.Ancho, Load.Alto, true);
 						INICIO.SAltoON = false;
 						INICIO.HD = false;
@@ -145,49 +144,49 @@ public class ToqueSkin : MonoBehaviour
 					}
 					if (hit.collider.gameObject.name == "SOn")
 					{
-						((AudioSource)GetComponent(typeof(AudioSource))).Play();
+						GetComponent<AudioSource>().Play();
 						INICIO.Sombras = 1;
 						return;
 					}
 					if (hit.collider.gameObject.name == "SOff")
 					{
-						((AudioSource)GetComponent(typeof(AudioSource))).Play();
+						GetComponent<AudioSource>().Play();
 						INICIO.Sombras = 0;
 						return;
 					}
 					if (hit.collider.gameObject.name == "ING")
 					{
-						((AudioSource)GetComponent(typeof(AudioSource))).Play();
+						GetComponent<AudioSource>().Play();
 						INICIO.Idioma = 0;
 						return;
 					}
 					if (hit.collider.gameObject.name == "ESP")
 					{
-						((AudioSource)GetComponent(typeof(AudioSource))).Play();
+						GetComponent<AudioSource>().Play();
 						INICIO.Idioma = 1;
 						return;
 					}
 					if (hit.collider.gameObject.name == "POR")
 					{
-						((AudioSource)GetComponent(typeof(AudioSource))).Play();
+						GetComponent<AudioSource>().Play();
 						INICIO.Idioma = 2;
 						return;
 					}
 					if (hit.collider.gameObject.name == "RUS")
 					{
-						((AudioSource)GetComponent(typeof(AudioSource))).Play();
+						GetComponent<AudioSource>().Play();
 						INICIO.Idioma = 3;
 						return;
 					}
 					if (hit.collider.gameObject.name == "Exit" && !INICIO.Error)
 					{
-						((AudioSource)GetComponent(typeof(AudioSource))).Play();
+						GetComponent<AudioSource>().Play();
 						EXERROR.SetActive(true);
 						return;
 					}
 					if (hit.collider.gameObject.name == "OKd")
 					{
-						((AudioSource)GetComponent(typeof(AudioSource))).Play();
+						GetComponent<AudioSource>().Play();
 						Application.OpenURL("https://play.google.com/store/apps/details?id=YOUR_APP_ID_1");
 					}
 					if (hit.collider.gameObject.name == "CW")
@@ -201,43 +200,43 @@ public class ToqueSkin : MonoBehaviour
 						if (INICIO.INTER[20] == 1)
 						{
 							INICIO.INTER[20] = 2;
-							((AudioSource)GetComponent(typeof(AudioSource))).Play();
+							GetComponent<AudioSource>().Play();
 							return;
 						}
 						if (INICIO.INTER[21] == 1)
 						{
 							INICIO.INTER[21] = 2;
-							((AudioSource)GetComponent(typeof(AudioSource))).Play();
+							GetComponent<AudioSource>().Play();
 							return;
 						}
 						if (INICIO.INTER[22] == 1)
 						{
 							INICIO.INTER[22] = 2;
-							((AudioSource)GetComponent(typeof(AudioSource))).Play();
+							GetComponent<AudioSource>().Play();
 							return;
 						}
 						if (INICIO.INTER[23] == 1)
 						{
 							INICIO.INTER[23] = 2;
-							((AudioSource)GetComponent(typeof(AudioSource))).Play();
+							GetComponent<AudioSource>().Play();
 							return;
 						}
 						if (INICIO.INTER[24] == 1)
 						{
 							INICIO.INTER[24] = 2;
-							((AudioSource)GetComponent(typeof(AudioSource))).Play();
+							GetComponent<AudioSource>().Play();
 							return;
 						}
 						if (INICIO.INTER[25] == 1)
 						{
 							INICIO.INTER[25] = 2;
-							((AudioSource)GetComponent(typeof(AudioSource))).Play();
+							GetComponent<AudioSource>().Play();
 							return;
 						}
 						if (INICIO.INTER[26] == 1)
 						{
 							INICIO.INTER[26] = 2;
-							((AudioSource)GetComponent(typeof(AudioSource))).Play();
+							GetComponent<AudioSource>().Play();
 							return;
 						}
 					}
@@ -246,23 +245,23 @@ public class ToqueSkin : MonoBehaviour
 				{
 					if (hit.collider.gameObject.name == "OPT" && !INICIO.Error)
 					{
-						((AudioSource)GetComponent(typeof(AudioSource))).Play();
+						GetComponent<AudioSource>().Play();
 						INICIO.Opt = true;
 					}
 					else if (hit.collider.gameObject.name == "OPTko")
 					{
-						((AudioSource)GetComponent(typeof(AudioSource))).Play();
+						GetComponent<AudioSource>().Play();
 						INICIO.Opt = false;
 					}
 					else if (hit.collider.gameObject.name == "MENU off")
 					{
-						((AudioSource)GetComponent(typeof(AudioSource))).Play();
+						GetComponent<AudioSource>().Play();
 						INICIO.INTER[65] = 1;
 						INICIO.MENU = true;
 					}
 					else if (hit.collider.gameObject.name == "MENU on")
 					{
-						((AudioSource)GetComponent(typeof(AudioSource))).Play();
+						GetComponent<AudioSource>().Play();
 						INICIO.INTER[65] = 1;
 						INICIO.MENU = false;
 					}
@@ -369,7 +368,7 @@ public class ToqueSkin : MonoBehaviour
 						}
 						if (Colisionado.colisiOK.name == "TOCADO")
 						{
-							((Animator)Colisionado.colisiOK.GetComponent(typeof(Animator))).enabled = true;
+							Colisionado.colisiOK.GetComponent<Animator>().enabled = true;
 							StartCoroutine(Genera());
 							return;
 						}
@@ -2953,7 +2952,7 @@ public class ToqueSkin : MonoBehaviour
 					else if (hit.collider.gameObject.name == "OKEG")
 					{
 						EXERROR.SetActive(false);
-						((AudioSource)GetComponent(typeof(AudioSource))).Play();
+						GetComponent<AudioSource>().Play();
 						INICIO.ESPERA = true;
 						INICIO.RETARD = false;
 						INICIO.Seguro2 = false;
@@ -2965,14 +2964,14 @@ public class ToqueSkin : MonoBehaviour
 						{
 							if (INICIO.Vision <= 0 || INICIO.Vision >= 3)
 							{
-								((AudioSource)GetComponent(typeof(AudioSource))).Play();
+								GetComponent<AudioSource>().Play();
 								INICIO.Seguro2 = true;
 							}
 						}
 						if (INICIO.Seguro2 == true && hit.collider.gameObject.name == "KO")
 						{
 							EXERROR.SetActive(false);
-							((AudioSource)GetComponent(typeof(AudioSource))).Play();
+							GetComponent<AudioSource>().Play();
 							INICIO.ESPERA = true;
 							INICIO.RETARD = false;
 							INICIO.Seguro2 = false;
@@ -2980,7 +2979,7 @@ public class ToqueSkin : MonoBehaviour
 						if (INICIO.Seguro2 == true && hit.collider.gameObject.name == "OK")
 						{
 							EXERROR.SetActive(false);
-							((AudioSource)GetComponent(typeof(AudioSource))).Play();
+							GetComponent<AudioSource>().Play();
 							INICIO.ESPERA = true;
 							INICIO.RETARD = false;
 							INICIO.Cont = true;
@@ -2991,28 +2990,28 @@ public class ToqueSkin : MonoBehaviour
 							return;
 						if (hit.collider.gameObject.name == "ExitStore")
 						{
-							((AudioSource)GetComponent(typeof(AudioSource))).Play();
+							GetComponent<AudioSource>().Play();
 							StartCoroutine(recarga());
 							INICIO.BUY = false;
 						}
 						if (hit.collider.gameObject.name == "Store" && !INICIO.Opt)
 						{
-							((AudioSource)GetComponent(typeof(AudioSource))).Play();
+							GetComponent<AudioSource>().Play();
 							INICIO.BUY = true;
 						}
 						if (hit.collider.gameObject.name == "LOAD")
 						{
-							((AudioSource)GetComponent(typeof(AudioSource))).Play();
+							GetComponent<AudioSource>().Play();
 							INICIO.Cargar = true;
 						}
 						if (hit.collider.gameObject.name == "BAJA" && INICIO.CONTACTO == true)
 						{
-							((AudioSource)GetComponent(typeof(AudioSource))).Play();
+							GetComponent<AudioSource>().Play();
 							INICIO.BAJA = true;
 						}
 						else if (hit.collider.gameObject.name == "SUBE" && INICIO.CONTACTO == true)
 						{
-							((AudioSource)GetComponent(typeof(AudioSource))).Play();
+							GetComponent<AudioSource>().Play();
 							INICIO.BAJA = false;
 						}
 						else if (hit.collider.gameObject.name == "OK+" && INICIO.Habla < 2)
@@ -3023,7 +3022,7 @@ public class ToqueSkin : MonoBehaviour
 								INICIO.MasLee = true;
 							}
 							StartCoroutine(rest());
-							((AudioSource)GetComponent(typeof(AudioSource))).Play();
+							GetComponent<AudioSource>().Play();
 						}
 						else if (hit.collider.gameObject.name == "KO")
 						{
@@ -3037,7 +3036,7 @@ public class ToqueSkin : MonoBehaviour
 							INICIO.Error3 = false;
 							INICIO.Error2 = false;
 							StartCoroutine(rest());
-							((AudioSource)GetComponent(typeof(AudioSource))).Play();
+							GetComponent<AudioSource>().Play();
 						}
 						else if (hit.collider.gameObject.name == "OK")
 						{
@@ -3049,34 +3048,34 @@ public class ToqueSkin : MonoBehaviour
 							INICIO.Error3 = false;
 							INICIO.Error2 = false;
 							StartCoroutine(rest());
-							((AudioSource)GetComponent(typeof(AudioSource))).Play();
+							GetComponent<AudioSource>().Play();
 						}
 						else
 						{
 							if (!INICIO.BtnInvet && hit.collider.gameObject.name == "BotonInventario" && INICIO.Stress > 0)
 							{
-								((AudioSource)GetComponent(typeof(AudioSource))).Play();
+								GetComponent<AudioSource>().Play();
 								StartCoroutine(sper());
 							}
 							if (INICIO.LinternaBateria == 1 && hit.collider.gameObject.name == "LinternaBaterias" && !INICIO.LinON && INICIO.Energy >= 1)
 							{
-								((AudioSource)hit.collider.gameObject.GetComponent(typeof(AudioSource))).Play();
+								hit.collider.gameObject.GetComponent<AudioSource>().Play();
 								INICIO.LinON = true;
 							}
 							else if (INICIO.LinternaBateria == 1 && hit.collider.gameObject.name == "LinternaBaterias" && INICIO.LinON == true)
 							{
-								((AudioSource)hit.collider.gameObject.GetComponent(typeof(AudioSource))).Play();
+								hit.collider.gameObject.GetComponent<AudioSource>().Play();
 								INICIO.LinON = false;
 							}
 							else if (INICIO.Mascara == 1 && hit.collider.gameObject.name == "MASKo" && !INICIO.MaskOn)
 							{
-								((AudioSource)GetComponent(typeof(AudioSource))).Play();
+								GetComponent<AudioSource>().Play();
 								INICIO.SueloPisa = 0;
 								INICIO.MaskOn = true;
 							}
 							else if (INICIO.Mascara == 1 && hit.collider.gameObject.name == "MASKo" && INICIO.MaskOn == true)
 							{
-								((AudioSource)GetComponent(typeof(AudioSource))).Play();
+								GetComponent<AudioSource>().Play();
 								INICIO.MaskOn = false;
 							}
 						}

@@ -16,11 +16,11 @@ public class animatorDoor : MonoBehaviour
 		// it as it was.
 		if ((INICIO.INTER[ID] == 0))
 		{
-			((Animator)GetComponent(typeof(Animator))).SetInteger("Estados", 0);
+			GetComponent<Animator>().SetInteger("Estados", 0);
 		}
 		if ((INICIO.INTER[ID] == 1))
 		{
-			((Animator)GetComponent(typeof(Animator))).SetInteger("Estados", 1);
+			GetComponent<Animator>().SetInteger("Estados", 1);
 		}
 	}
 	public virtual void Main()

@@ -14,7 +14,7 @@ public class error : MonoBehaviour
     /// </summary>
     public virtual new void Update()
     {
-        ((TextMesh)GetComponent(typeof(TextMesh))).text = INICIO.error;
+        GetComponent<TextMesh>().text = INICIO.error;
     }
 
     public virtual new void Main()

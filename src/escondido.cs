@@ -14,11 +14,11 @@ public class escondido : MonoBehaviour
         // other state turns it back on every frame.
         if (INICIO.INTER[55] == 0 && !INICIO.LinON && INICIO.BAJA == true)
         {
-            ((BoxCollider)GetComponent(typeof(BoxCollider))).enabled = false;
+            GetComponent<BoxCollider>().enabled = false;
         }
         else
         {
-            ((BoxCollider)GetComponent(typeof(BoxCollider))).enabled = true;
+            GetComponent<BoxCollider>().enabled = true;
         }
     }
 

@@ -13,7 +13,7 @@ public class h1 : MonoBehaviour
     /// </summary>
     public virtual new void Update()
     {
-        ((TextMesh)GetComponent(typeof(TextMesh))).text = INICIO.h1;
+        GetComponent<TextMesh>().text = INICIO.h1;
     }
 
     public virtual new void Main()

@@ -13,7 +13,7 @@ public class h2 : MonoBehaviour
     /// </summary>
     public virtual new void Update()
     {
-        ((TextMesh)GetComponent(typeof(TextMesh))).text = INICIO.h2;
+        GetComponent<TextMesh>().text = INICIO.h2;
     }
 
     public virtual new void Main()

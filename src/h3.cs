@@ -13,7 +13,7 @@ public class h3 : MonoBehaviour
     /// </summary>
     public virtual new void Update()
     {
-        ((TextMesh)GetComponent(typeof(TextMesh))).text = INICIO.h3;
+        GetComponent<TextMesh>().text = INICIO.h3;
     }
 
     public virtual new void Main()

@@ -75,8 +75,8 @@ public partial class toque : MonoBehaviour
 									// Only the first touch is used; further fingers are ignored.
 									if (Input.touchCount > 0)
 									{
-										Ray ray = ((Camera)GetComponent(typeof(Camera))).ScreenPointToRay(Input.GetTouch(0).position);
-										RaycastHit hitInfo = default(RaycastHit);
+										Ray ray = GetComponent<Camera>().ScreenPointToRay(Input.GetTouch(0).position);
+										RaycastHit hitInfo;
 										// If the ray hits no collider, nothing in the frame is
 										// handled, not even the movement arrows.
 										if (Physics.Raycast(ray, out hitInfo))
@@ -128,7 +128,7 @@ public partial class toque : MonoBehaviour
 												}
 												if (hitInfo.collider.gameObject.name == "HDOn")
 												{
-													((AudioSource)GetComponent(typeof(AudioSource))).Play();
+													GetComponent<AudioSource>().Play();
 													// HD on renders at half of the stored Load.Ancho by
 													// Load.Alto, for example 1920x1080 becomes 960x540
 													// in fullscreen.
@@ -139,7 +139,7 @@ public partial class toque : MonoBehaviour
 												}
 												if (hitInfo.collider.gameObject.name == "HDOff")
 												{
-													((AudioSource)GetComponent(typeof(AudioSource))).Play();
+													GetComponent<AudioSource>().Play();
 													Screen.SetResolution(Load.Ancho, Load.Alto, true);
 													INICIO.SAltoON = false;
 													INICIO.HD = false;
@@ -157,16 +157,16 @@ public partial class toque : MonoBehaviour
 												// called.
 												if (hitInfo.collider.gameObject.name == "ExitGame")
 												{
-													((AudioSource)GetComponent(typeof(AudioSource))).Play();
+													GetComponent<AudioSource>().Play();
 													Salir();
 												}
 												// The collider is disabled so a second tap cannot
 												// start the load twice.
 												if (hitInfo.collider.gameObject.name == "Start")
 												{
-													((Animator)hitInfo.collider.gameObject.GetComponent(typeof(Animator))).enabled = true;
-													((AudioSource)GetComponent(typeof(AudioSource))).Play();
-													((BoxCollider)hitInfo.collider.gameObject.GetComponent(typeof(BoxCollider))).enabled = false;
+													hitInfo.collider.gameObject.GetComponent<Animator>().enabled = true;
+													GetComponent<AudioSource>().Play();
+													hitInfo.collider.gameObject.GetComponent<BoxCollider>().enabled = false;
 													// Control.INs is cleared here as well as in Carga1,
 													// so it is off during the one-second delay too.
 													Control.INs = false;
@@ -176,18 +176,18 @@ public partial class toque : MonoBehaviour
 												}
 												if (hitInfo.collider.gameObject.name == "Tutorial")
 												{
-													((Animator)hitInfo.collider.gameObject.GetComponent(typeof(Animator))).enabled = true;
-													((AudioSource)GetComponent(typeof(AudioSource))).Play();
-													((BoxCollider)hitInfo.collider.gameObject.GetComponent(typeof(BoxCollider))).enabled = false;
+													hitInfo.collider.gameObject.GetComponent<Animator>().enabled = true;
+													GetComponent<AudioSource>().Play();
+													hitInfo.collider.gameObject.GetComponent<BoxCollider>().enabled = false;
 													INICIO.FADES = true;
 													TUTO();
 													return;
 												}
 												if (hitInfo.collider.gameObject.name == "Continue")
 												{
-													((Animator)hitInfo.collider.gameObject.GetComponent(typeof(Animator))).enabled = true;
-													((AudioSource)GetComponent(typeof(AudioSource))).Play();
-													((BoxCollider)hitInfo.collider.gameObject.GetComponent(typeof(BoxCollider))).enabled = false;
+													hitInfo.collider.gameObject.GetComponent<Animator>().enabled = true;
+													GetComponent<AudioSource>().Play();
+													hitInfo.collider.gameObject.GetComponent<BoxCollider>().enabled = false;
 													// Continue clears only these three fields; the rest
 													// of the saved state is kept.
 													INICIO.SueloPisa = 0;
@@ -207,70 +207,70 @@ public partial class toque : MonoBehaviour
 												{
 													if (hitInfo.collider.gameObject.name == "T (1)")
 													{
-														((AudioSource)GetComponent(typeof(AudioSource))).Play();
+														GetComponent<AudioSource>().Play();
 														INICIO.TECLAS = INICIO.TECLAS + "1";
 														INICIO.Luces++;
 														return;
 													}
 													if (hitInfo.collider.gameObject.name == "T (2)")
 													{
-														((AudioSource)GetComponent(typeof(AudioSource))).Play();
+														GetComponent<AudioSource>().Play();
 														INICIO.TECLAS = INICIO.TECLAS + "2";
 														INICIO.Luces++;
 														return;
 													}
 													if (hitInfo.collider.gameObject.name == "T (3)")
 													{
-														((AudioSource)GetComponent(typeof(AudioSource))).Play();
+														GetComponent<AudioSource>().Play();
 														INICIO.TECLAS = INICIO.TECLAS + "3";
 														INICIO.Luces++;
 														return;
 													}
 													if (hitInfo.collider.gameObject.name == "T (4)")
 													{
-														((AudioSource)GetComponent(typeof(AudioSource))).Play();
+														GetComponent<AudioSource>().Play();
 														INICIO.TECLAS = INICIO.TECLAS + "4";
 														INICIO.Luces++;
 														return;
 													}
 													if (hitInfo.collider.gameObject.name == "T (5)")
 													{
-														((AudioSource)GetComponent(typeof(AudioSource))).Play();
+														GetComponent<AudioSource>().Play();
 														INICIO.TECLAS = INICIO.TECLAS + "5";
 														INICIO.Luces++;
 														return;
 													}
 													if (hitInfo.collider.gameObject.name == "T (6)")
 													{
-														((AudioSource)GetComponent(typeof(AudioSource))).Play();
+														GetComponent<AudioSource>().Play();
 														INICIO.TECLAS = INICIO.TECLAS + "6";
 														INICIO.Luces++;
 														return;
 													}
 													if (hitInfo.collider.gameObject.name == "T (7)")
 													{
-														((AudioSource)GetComponent(typeof(AudioSource))).Play();
+														GetComponent<AudioSource>().Play();
 														INICIO.TECLAS = INICIO.TECLAS + "7";
 														INICIO.Luces++;
 														return;
 													}
 													if (hitInfo.collider.gameObject.name == "T (8)")
 													{
-														((AudioSource)GetComponent(typeof(AudioSource))).Play();
+														GetComponent<AudioSource>().Play();
 														INICIO.TECLAS = INICIO.TECLAS + "8";
 														INICIO.Luces++;
 														return;
 													}
 													if (hitInfo.collider.gameObject.name == "T (9)")
 													{
-														((AudioSource)GetComponent(typeof(AudioSource))).Play();
+														GetComponent<AudioSource>().Play();
 														INICIO.TECLAS = INICIO.TECLAS + "9";
 														INICIO.Luces++;
 														return;
 													}
 													if (hitInfo.collider.gameObject.name == "T (0)")
 													{
-														((AudioSource)GetComponent(typeof(AudioSource))).Play();
+														GetComponent<AudioSource>().Play();
 														INICIO.TECLAS = INICIO.TECLAS + "0";
 														INICIO.Luces++;
 														return;
@@ -280,7 +280,7 @@ public partial class toque : MonoBehaviour
 												// accepted whatever the digit count.
 												if (hitInfo.collider.gameObject.name == "T (B)")
 												{
-													((AudioSource)GetComponent(typeof(AudioSource))).Play();
+													GetComponent<AudioSource>().Play();
 													INICIO.TECLAS = string.Empty;
 													INICIO.INTER[39] = 0;
 													INICIO.Luces = 0;
@@ -292,7 +292,7 @@ public partial class toque : MonoBehaviour
 												// cleared.
 												if (hitInfo.collider.gameObject.name == "T (A)")
 												{
-													((AudioSource)GetComponent(typeof(AudioSource))).Play();
+													GetComponent<AudioSource>().Play();
 													if (INICIO.TECLAS == "159")
 													{
 														INICIO.INTER[40] = 1;
@@ -881,11 +881,11 @@ public partial class toque : MonoBehaviour
 												}
 												if (hitInfo.collider.gameObject.name == "FlechaCSI")
 												{
-													((Animator)GameObject.Find("ImgUI/Frente").GetComponent(typeof(Animator))).enabled = true;
+													GameObject.Find("ImgUI/Frente").GetComponent<Animator>().enabled = true;
 												}
 												else
 												{
-													((Animator)hitInfo.collider.gameObject.GetComponent(typeof(Animator))).enabled = true;
+													hitInfo.collider.gameObject.GetComponent<Animator>().enabled = true;
 												}
 												// With ||, this test is true for every angle, so the
 												// /6 branch always runs first. The window test below
@@ -932,11 +932,11 @@ public partial class toque : MonoBehaviour
 												}
 												if (hitInfo.collider.gameObject.name == "FlechaCID")
 												{
-													((Animator)GameObject.Find("ImgUI/Frente").GetComponent(typeof(Animator))).enabled = true;
+													GameObject.Find("ImgUI/Frente").GetComponent<Animator>().enabled = true;
 												}
 												else
 												{
-													((Animator)hitInfo.collider.gameObject.GetComponent(typeof(Animator))).enabled = true;
+													hitInfo.collider.gameObject.GetComponent<Animator>().enabled = true;
 												}
 												// Same layout for front-right; the window here is
 												// 300..320 for /3 and 280..300 for /1.9.
@@ -979,11 +979,11 @@ public partial class toque : MonoBehaviour
 												}
 												if (hitInfo.collider.gameObject.name == "FlechaCID")
 												{
-													((Animator)GameObject.Find("ImgUI/Frente").GetComponent(typeof(Animator))).enabled = true;
+													GameObject.Find("ImgUI/Frente").GetComponent<Animator>().enabled = true;
 												}
 												else
 												{
-													((Animator)hitInfo.collider.gameObject.GetComponent(typeof(Animator))).enabled = true;
+													hitInfo.collider.gameObject.GetComponent<Animator>().enabled = true;
 												}
 												if (num2 >= 280f || num2 <= 320f)
 												{
@@ -1082,7 +1082,7 @@ public partial class toque : MonoBehaviour
 	/// </summary>
 	public virtual void Genera()
 	{
-		GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
+		UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
 	}
 
 	/// <summary>
@@ -1143,7 +1143,7 @@ public partial class toque : MonoBehaviour
 
 	public virtual void Salir()
 	{
-		((AudioSource)GetComponent(typeof(AudioSource))).Play();
+		GetComponent<AudioSource>().Play();
 		Application.Quit();
 	}
 
