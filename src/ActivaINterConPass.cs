@@ -12,7 +12,7 @@ public class ActivaINterConPass : MonoBehaviour
 	public virtual void Start()
 	{
 		// An already-set flag removes this trigger at load unless StartON keeps it.
-		if ((INICIO.INTER[ID] == 1) && StartON == false)
+		if (INICIO.INTER[ID] == 1 && StartON == false)
 		{
 			Destroy(gameObject);
 		}

@@ -12,7 +12,7 @@ public class ActivaIntersicial : MonoBehaviour
 	public virtual System.Collections.IEnumerator Start()
 	{
 		// Runs only when Energia.s is below 20, and shows A once after Tiempo.
-		if (!(Energia.s < 20))
+		if (Energia.s >= 20)
 		{
 			yield break;
 		}

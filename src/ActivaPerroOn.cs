@@ -11,7 +11,7 @@ public class ActivaPerroOn : MonoBehaviour
 	public bool StartON;
 	public virtual void Start()
 	{
-		if ((INICIO.INTER[ID] == 1) && StartON == false)
+		if (INICIO.INTER[ID] == 1 && StartON == false)
 		{
 			Destroy(gameObject);
 		}

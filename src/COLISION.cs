@@ -39,7 +39,7 @@ public class COLISION : MonoBehaviour
             INICIO.Caida = false;
             INICIO.Caida2 = false;
         }
-        if (!(INICIO.BAJA) && Control.height < 2.14f)
+        if (!INICIO.BAJA && Control.height < 2.14f)
         {
             Control.height = Control.height + 10 * Time.deltaTime;
             INICIO.Caida = false;

@@ -29,14 +29,14 @@ public class CajaFuerte : MonoBehaviour
 	{
 		// 0 turns every lamp off and 4 shows only L0. From 1 to 3, lamps L1 up to L(Luces) light
 		// and L0 goes off.
-		if ((INICIO.Luces == 0))
+		if (INICIO.Luces == 0)
 		{
 			L0.SetActive(false);
 			L1.SetActive(false);
 			L2.SetActive(false);
 			L3.SetActive(false);
 		}
-		if ((INICIO.Luces == 4))
+		if (INICIO.Luces == 4)
 		{
 			L0.SetActive(true);
 			L1.SetActive(false);
@@ -47,17 +47,17 @@ public class CajaFuerte : MonoBehaviour
 		{
 			// This branch only turns lamps on. Lamps above the current count keep whatever state
 			// they had.
-			if ((INICIO.Luces >= 1))
+			if (INICIO.Luces >= 1)
 			{
 				L1.SetActive(true);
 				L0.SetActive(false);
 			}
-			if ((INICIO.Luces >= 2))
+			if (INICIO.Luces >= 2)
 			{
 				L2.SetActive(true);
 				L0.SetActive(false);
 			}
-			if ((INICIO.Luces >= 3))
+			if (INICIO.Luces >= 3)
 			{
 				L3.SetActive(true);
 				L0.SetActive(false);

@@ -10,14 +10,14 @@ public class DestruiConInter : MonoBehaviour
 	public virtual void Start()
 	{
 		// Removed as soon as the flag is 1, whether at load or later.
-		if ((INICIO.INTER[ID] == 1))
+		if (INICIO.INTER[ID] == 1)
 		{
 			Destroy(gameObject);
 		}
 	}
 	public virtual void Update()
 	{
-		if ((INICIO.INTER[ID] == 1))
+		if (INICIO.INTER[ID] == 1)
 		{
 			Destroy(gameObject);
 		}

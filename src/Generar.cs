@@ -27,7 +27,7 @@ public class Generar : MonoBehaviour
         // Only "GeneraCandado" reacts. It spawns a child and clears GeneCand, giving one spawn
         // each time the flag is raised.
         if (INICIO.GeneCand == true){
-            if (!(base.gameObject.name != "GeneraCandado")){
+            if (base.gameObject.name == "GeneraCandado"){
                 var copia = UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
                 copia.transform.parent = base.gameObject.transform;
                 INICIO.GeneCand = false;
@@ -41,7 +41,7 @@ public class Generar : MonoBehaviour
         }
         if (INICIO.GeneCand2 == true){
             // Same one-shot pattern as above, on GeneCand2 for "GeneraCandado2".
-            if (!(base.gameObject.name != "GeneraCandado2")){
+            if (base.gameObject.name == "GeneraCandado2"){
                 var copia = UnityEngine.Object.Instantiate(Objetivo, base.gameObject.transform.position, rot);
                 copia.transform.parent = base.gameObject.transform;
                 INICIO.GeneCand2 = false;

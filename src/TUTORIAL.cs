@@ -97,7 +97,7 @@ public class TUTORIAL : MonoBehaviour
 	{
 		// Each hint t0 to t6 is visible exactly while its flag is 1, from INTER[20] for t0 through
 		// INTER[26] for t6.
-		if ((INICIO.INTER[20] == 1))
+		if (INICIO.INTER[20] == 1)
 		{
 			t0.SetActive(true);
 		}
@@ -105,7 +105,7 @@ public class TUTORIAL : MonoBehaviour
 		{
 			t0.SetActive(false);
 		}
-		if ((INICIO.INTER[21] == 1))
+		if (INICIO.INTER[21] == 1)
 		{
 			t1.SetActive(true);
 		}
@@ -113,7 +113,7 @@ public class TUTORIAL : MonoBehaviour
 		{
 			t1.SetActive(false);
 		}
-		if ((INICIO.INTER[22] == 1))
+		if (INICIO.INTER[22] == 1)
 		{
 			t2.SetActive(true);
 		}
@@ -121,7 +121,7 @@ public class TUTORIAL : MonoBehaviour
 		{
 			t2.SetActive(false);
 		}
-		if ((INICIO.INTER[23] == 1))
+		if (INICIO.INTER[23] == 1)
 		{
 			t3.SetActive(true);
 		}
@@ -129,7 +129,7 @@ public class TUTORIAL : MonoBehaviour
 		{
 			t3.SetActive(false);
 		}
-		if ((INICIO.INTER[24] == 1))
+		if (INICIO.INTER[24] == 1)
 		{
 			t4.SetActive(true);
 		}
@@ -137,7 +137,7 @@ public class TUTORIAL : MonoBehaviour
 		{
 			t4.SetActive(false);
 		}
-		if ((INICIO.INTER[25] == 1))
+		if (INICIO.INTER[25] == 1)
 		{
 			t5.SetActive(true);
 		}
@@ -145,7 +145,7 @@ public class TUTORIAL : MonoBehaviour
 		{
 			t5.SetActive(false);
 		}
-		if ((INICIO.INTER[26] == 1))
+		if (INICIO.INTER[26] == 1)
 		{
 			t6.SetActive(true);
 		}

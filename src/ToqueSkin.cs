@@ -108,20 +108,20 @@ public class ToqueSkin : MonoBehaviour
 					Vector3 sliderPos = hit.collider.gameObject.transform.position;
 					sliderPos.x = touchX;
 					hit.collider.gameObject.transform.position = sliderPos;
-					if (!(hit.collider.gameObject.transform.position.x >= 106.404f))
+					if (hit.collider.gameObject.transform.position.x < 106.404f)
 					{
 						Vector3 minPos = hit.collider.gameObject.transform.position;
 						minPos.x = 106.404f;
 						hit.collider.gameObject.transform.position = minPos;
 					}
-					if (!(hit.collider.gameObject.transform.position.x <= 110.2746f))
+					if (hit.collider.gameObject.transform.position.x > 110.2746f)
 					{
 						Vector3 maxPos = hit.collider.gameObject.transform.position;
 						maxPos.x = 110.2746f;
 						hit.collider.gameObject.transform.position = maxPos;
 					}
 					INICIO.Sens = (hit.collider.gameObject.transform.position.x - 110.2746f) * -1;
-					if (!(INICIO.Sens > 0))
+					if (INICIO.Sens <= 0)
 						INICIO.Sens = 0.1f;
 				}
 				if (Input.GetTouch(0).phase == TouchPhase.Ended)

@@ -14,11 +14,11 @@ public class animatorDoor : MonoBehaviour
 	{
 		// Copies flag values 0 and 1 into the Animator integer "Estados". Any other value leaves
 		// it as it was.
-		if ((INICIO.INTER[ID] == 0))
+		if (INICIO.INTER[ID] == 0)
 		{
 			GetComponent<Animator>().SetInteger("Estados", 0);
 		}
-		if ((INICIO.INTER[ID] == 1))
+		if (INICIO.INTER[ID] == 1)
 		{
 			GetComponent<Animator>().SetInteger("Estados", 1);
 		}
