@@ -22,28 +22,28 @@ public class Cogido : MonoBehaviour
         {
             // An emptied drawer is only lifted to y = 999, not destroyed, so the check passes
             // again on every later frame and keeps it there.
-            Vector3 b = transform.position;
-            b.y = 999;
-            transform.position = b;
+            Vector3 position = transform.position;
+            position.y = 999;
+            transform.position = position;
         }
         if (INICIO.INTER[29] >= 1 && gameObject.name == "Cajon29")
         {
-            Vector3 d = transform.position;
-            d.y = 999;
-            transform.position = d;
+            Vector3 position = transform.position;
+            position.y = 999;
+            transform.position = position;
         }
         // Repeats the Cajon29 check above with the same effect; the second move changes nothing.
         if (INICIO.INTER[29] >= 1 && gameObject.name == "Cajon29")
         {
-            Vector3 i = transform.position;
-            i.y = 999;
-            transform.position = i;
+            Vector3 position = transform.position;
+            position.y = 999;
+            transform.position = position;
         }
         if (INICIO.INTER[33] >= 1 && gameObject.name == "Cajon33")
         {
-            Vector3 s = transform.position;
-            s.y = 999;
-            transform.position = s;
+            Vector3 position = transform.position;
+            position.y = 999;
+            transform.position = position;
         }
         //ES LIMPIAR---
         if (gameObject.name == "Cazo" && INICIO.Guantes == 1)
@@ -250,9 +250,9 @@ public class Cogido : MonoBehaviour
     /// </summary>
     public virtual IEnumerator space()
     {
-        Vector3 b = gameObject.transform.position;
-        b.y = 9999;
-        gameObject.transform.position = b;
+        Vector3 position = gameObject.transform.position;
+        position.y = 9999;
+        gameObject.transform.position = position;
         yield return new WaitForSeconds(0.1f);
         Destroy(gameObject);
     }

@@ -58,12 +58,12 @@ public class Colis : MonoBehaviour
                     if (Col.tag == "Objeto" && gameObject.name == "Equipo1" && Col.name != INICIO.Equipo1.name)
                     {
                         INICIO.Equipo1 = Col.gameObject;
-                        Vector3 b = Col.transform.position;
-                        b.x = INICIO.PosIniX;
-                        Col.transform.position = b;
-                        Vector3 d = Col.transform.position;
-                        d.y = INICIO.PosIniY;
-                        Col.transform.position = d;
+                        Vector3 posX = Col.transform.position;
+                        posX.x = INICIO.PosIniX;
+                        Col.transform.position = posX;
+                        Vector3 posY = Col.transform.position;
+                        posY.y = INICIO.PosIniY;
+                        Col.transform.position = posY;
                     }
                 }
             }

@@ -26,12 +26,12 @@ public class ColisEqui : MonoBehaviour
         // as a different one.
         if (INICIO.Equipo1 != null && Col.name != INICIO.Equipo1.name)
         {
-            Vector3 b = INICIO.Equipo1.transform.position;
-            b.x = INICIO.PosIniX;
-            INICIO.Equipo1.transform.position = b;
-            Vector3 d = INICIO.Equipo1.transform.position;
-            d.y = INICIO.PosIniY;
-            INICIO.Equipo1.transform.position = d;
+            Vector3 posX = INICIO.Equipo1.transform.position;
+            posX.x = INICIO.PosIniX;
+            INICIO.Equipo1.transform.position = posX;
+            Vector3 posY = INICIO.Equipo1.transform.position;
+            posY.y = INICIO.PosIniY;
+            INICIO.Equipo1.transform.position = posY;
         }
     }
     

@@ -9,7 +9,7 @@ public class DesactivaInterPass : MonoBehaviour
 	public Boolean Desac;
 	public bool NoMostrarMas;
     public int IDNoMostrarMas;
-    bool t = false;
+    bool listo = false;
 
     IEnumerator Start()
     {
@@ -19,7 +19,7 @@ public class DesactivaInterPass : MonoBehaviour
 		// Trigger entries during the first 0.1 seconds are ignored.
 		yield return new WaitForSeconds(0.1f);
 
-		t = true;
+		listo = true;
 	}
 
     void Update()
@@ -30,7 +30,7 @@ public class DesactivaInterPass : MonoBehaviour
 
     void OnTriggerEnter(Collider Col)
     {
-       if(t==false) return;
+       if(listo==false) return;
 		// Resets INTER[ID] and sets the suppression flag so this trigger is not shown again.
 		if(Desac == true && INICIO.INTER[ID] == 1 && Col.tag == "Player") { INICIO.INTER[ID] = 0; INICIO.INTER[IDNoMostrarMas] = 1;  Destroy(this.gameObject); }
 		

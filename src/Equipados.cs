@@ -22,7 +22,7 @@ public class Equipados : MonoBehaviour
 
     public GameObject Muerto;
 
-    private bool g;
+    private bool listo;
 
     public GameObject[] Objs;
 
@@ -34,12 +34,12 @@ public class Equipados : MonoBehaviour
     public GameObject Menu;
 
     /// <summary>
-    /// Update's main block waits on g, so for the first 0.1 s only the menu toggles run.
+    /// Update's main block waits on listo, so for the first 0.1 s only the menu toggles run.
     /// </summary>
     public virtual new System.Collections.IEnumerator Start()
     {
         yield return new WaitForSeconds(0.1f);
-        g = true;
+        listo = true;
     }
 
     public virtual new void Update()
@@ -55,7 +55,7 @@ public class Equipados : MonoBehaviour
             MenuBtn.SetActive( false);
             Menu.SetActive( true);
         }
-        if (g){
+        if (listo){
             // A Stress of zero or below shows the death screen, and nothing here hides it again.
             if (INICIO.Stress <= 0) Muerto.SetActive( true);
             // Only the object named exactly "SkinUI" drives the mask animator; other instances

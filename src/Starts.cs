@@ -88,7 +88,7 @@ public class Starts : UnityEngine.MonoBehaviour
         INICIO.CanJump = false;
 
         // Clears flags 0 to 98; index 99 and above keep their values.
-        for (var ss = 0; ss < 99; ss++) INICIO.INTER[ss] = 0;
+        for (var i = 0; i < 99; i++) INICIO.INTER[i] = 0;
 
         INICIO.START = true;
         INICIO.TocarF = string.Empty;

@@ -5,7 +5,7 @@ using System.Collections;
 public class ToqueInvent : MonoBehaviour {
 
 	 float x;
-     float z;
+     float y;
 	 int tapCount;
 	 float s;
 	 bool d;
@@ -32,12 +32,12 @@ public class ToqueInvent : MonoBehaviour {
 	            if(GetComponent<Camera>() == null){ return;}
 	            // The ray is cast from the Camera on this same GameObject, so the script must sit
 	            // on a camera.
-	            Ray MidRayToGround=GetComponent<Camera>().ScreenPointToRay(Input.GetTouch(0).position);
-	      RaycastHit hitupdownvechicle = new RaycastHit();
+	            Ray ray=GetComponent<Camera>().ScreenPointToRay(Input.GetTouch(0).position);
+	      RaycastHit hit;
 		    // A finger lifted off every collider ends a drag too.
 		    if(Input.GetTouch(0).phase == TouchPhase.Ended) Mov =false;
 		
-	            if(Physics.Raycast(MidRayToGround, out hitupdownvechicle))
+	            if(Physics.Raycast(ray, out hit))
 	                {
 				// Ended is handled before Began and Moved, and every branch here returns. The
 				// order matters: when Eliminar is set, any release arms Seguro, which the Began
@@ -48,11 +48,11 @@ public class ToqueInvent : MonoBehaviour {
 					    // Lifting the finger always ends a drag, so the next Began is allowed to
 					    // pick a new object.
 					    Mov =false;
-						if(hitupdownvechicle.collider.gameObject.name == "ING")
+						if(hit.collider.gameObject.name == "ING")
 						{
 						// EquipoON records the name of the language button, the same way it
 						// records a tapped item further down.
-						INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						INICIO.EquipoON = hit.collider.gameObject.name;
 						   // Idioma selects the text language on every label below: 0 English, 1
 						   // Spanish, 2 Portuguese, 3 Russian. Any other value leaves the label
 						   // empty.
@@ -60,28 +60,28 @@ public class ToqueInvent : MonoBehaviour {
 						GetComponent<AudioSource>().Play();
 						return;
 						}
-					    if(hitupdownvechicle.collider.gameObject.name == "ESP")
+					    if(hit.collider.gameObject.name == "ESP")
 						{
-                        INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+                        INICIO.EquipoON = hit.collider.gameObject.name;
 						INICIO.Idioma = 1;
 						GetComponent<AudioSource>().Play();
 						return;
 						}
-						 if(hitupdownvechicle.collider.gameObject.name == "POR")
+						 if(hit.collider.gameObject.name == "POR")
 						{
-						INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						INICIO.EquipoON = hit.collider.gameObject.name;
 						INICIO.Idioma = 2;
 						GetComponent<AudioSource>().Play();
 						return;
 						}
-						 if(hitupdownvechicle.collider.gameObject.name == "RUS")
+						 if(hit.collider.gameObject.name == "RUS")
 						{
-						INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						INICIO.EquipoON = hit.collider.gameObject.name;
 						INICIO.Idioma = 3;
 						GetComponent<AudioSource>().Play();
 						return;
 						}
-						 if(hitupdownvechicle.collider.gameObject.name == "HDOn")
+						 if(hit.collider.gameObject.name == "HDOn")
 						{
 						GetComponent<AudioSource>().Play();
 						// Screen.SetResolution is given half of Load.Ancho and Load.Alto in full
@@ -91,7 +91,7 @@ public class ToqueInvent : MonoBehaviour {
 						INICIO.HD = true;
 						return;
 						}
-						 if(hitupdownvechicle.collider.gameObject.name == "HDOff")
+						 if(hit.collider.gameObject.name == "HDOff")
 						{
 						GetComponent<AudioSource>().Play();
 						// This restores the full Load.Ancho by Load.Alto size. It assumes those
@@ -100,7 +100,7 @@ public class ToqueInvent : MonoBehaviour {
 						INICIO.HD = false;
 						return;
 						}
-						 if(hitupdownvechicle.collider.gameObject.name == "OK")
+						 if(hit.collider.gameObject.name == "OK")
 						{
 						GetComponent<AudioSource>().Play();
 						// OK on release clears the retard and error flags. A confirmed discard is
@@ -111,12 +111,12 @@ public class ToqueInvent : MonoBehaviour {
 						return;
 						}
 
-						if(hitupdownvechicle.collider.gameObject.name == "Mix")
+						if(hit.collider.gameObject.name == "Mix")
 						{
 						GetComponent<AudioSource>().Play();
 						// The pressed Mix button is remembered so that Quitar can reset its
 						// animator.
-						quit = hitupdownvechicle.collider.gameObject;  
+						quit = hit.collider.gameObject;  
 						StartCoroutine(Quitar());
 
 						// A combine only happens when both slots are filled. If either is null,
@@ -267,16 +267,16 @@ public class ToqueInvent : MonoBehaviour {
 				    if(Mov == true){ return;}
 					// The start position of the touched object is stored before any name checks,
 					// for every hit including buttons and trays.
-					INICIO.PosIniX = hitupdownvechicle.collider.gameObject.transform.position.x;
-				    INICIO.PosIniY = hitupdownvechicle.collider.gameObject.transform.position.y;
+					INICIO.PosIniX = hit.collider.gameObject.transform.position.x;
+				    INICIO.PosIniY = hit.collider.gameObject.transform.position.y;
 				
 				
 				     // The label is cleared first. An item with no text for the current Idioma, or
 				     // any hit that is not an item, leaves the label blank.
 				     Text.text=string.Empty;  
-					 if(hitupdownvechicle.collider.gameObject.name == "Trapo")
+					 if(hit.collider.gameObject.name == "Trapo")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "Грязная ткань";
 						  else if(INICIO.Idioma == 0) Text.text ="Dirty cloth";
@@ -284,36 +284,36 @@ public class ToqueInvent : MonoBehaviour {
 						  else if(INICIO.Idioma == 2) Text.text ="Pano sujo";
 						}	
 						
-						if(hitupdownvechicle.collider.gameObject.name == "Fuse")
+						if(hit.collider.gameObject.name == "Fuse")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "взрыватель";
 						  else if(INICIO.Idioma == 0) Text.text ="Fuse";
 						  else if(INICIO.Idioma == 1) Text.text ="Fusible"; 
 						  else if(INICIO.Idioma == 2) Text.text ="Fusível";
 						}	
-						if(hitupdownvechicle.collider.gameObject.name == "GarrafaF")
+						if(hit.collider.gameObject.name == "GarrafaF")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "Широкая труба";
 						  else if(INICIO.Idioma == 0) Text.text ="Wide tube";
 						  else if(INICIO.Idioma == 1) Text.text ="Tubo Ancho";
 						  else if(INICIO.Idioma == 2) Text.text ="Tubo de largura";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "TuboPolvora")
+						if(hit.collider.gameObject.name == "TuboPolvora")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "Труба с Gunpowder";
 						  else if(INICIO.Idioma == 0) Text.text ="Pipe with Gunpowder";
 						  else if(INICIO.Idioma == 1) Text.text ="Tubo con polvora";
 						  else if(INICIO.Idioma == 2) Text.text ="Tubulação com pólvora";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Polvora")
+						if(hit.collider.gameObject.name == "Polvora")
 						{
-						   INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						   INICIO.EquipoON = hit.collider.gameObject.name;
 						   GetComponent<AudioSource>().Play();
 						   if(INICIO.Idioma == 3) Text.text = "порошок";
 						   else if(INICIO.Idioma == 0) Text.text ="Powder"; 
@@ -322,187 +322,187 @@ public class ToqueInvent : MonoBehaviour {
 						}
 						// This branch has no Idioma 3 line, so Russian leaves the label blank. The
 						// same holds for every item whose branch stops at Idioma 2.
-						if(hitupdownvechicle.collider.gameObject.name == "Alcohol")
+						if(hit.collider.gameObject.name == "Alcohol")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 0)Text.text ="Poison"; 
 						  else if(INICIO.Idioma == 1)Text.text ="Veneno";
 						  else if(INICIO.Idioma == 2)Text.text ="Veneno";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Llave1")
+						if(hit.collider.gameObject.name == "Llave1")
 						{
-						   INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						   INICIO.EquipoON = hit.collider.gameObject.name;
 						   GetComponent<AudioSource>().Play();
 						   if(INICIO.Idioma == 3) Text.text = "ключ";
 						   else if(INICIO.Idioma == 0) Text.text ="Rusty key";
 						   else if(INICIO.Idioma == 1) Text.text ="Llave Oxidada";
 						   else if(INICIO.Idioma == 2)  Text.text ="Chave oxidada";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Llave2")
+						if(hit.collider.gameObject.name == "Llave2")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "ключ";
 						  else if(INICIO.Idioma == 0)Text.text ="Locker key"; 
 						  else if(INICIO.Idioma == 1)Text.text ="Llave";
 						  else if(INICIO.Idioma == 2)Text.text ="Chave";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Llave3")
+						if(hit.collider.gameObject.name == "Llave3")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "ключ";
 						  else if(INICIO.Idioma == 0) Text.text ="Door key"; 
 						  else if(INICIO.Idioma == 1) Text.text ="Llave"; 
 						  else if(INICIO.Idioma == 2) Text.text ="Chave";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Llave4")
+						if(hit.collider.gameObject.name == "Llave4")
 						{
-                          INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+                          INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "ключ";
 						  else if(INICIO.Idioma == 0) Text.text ="Golden key"; 
 						  else if(INICIO.Idioma == 1) Text.text ="Llave dorada"; 
 						  else if(INICIO.Idioma == 2) Text.text = "Chave";
 					    }
-						if(hitupdownvechicle.collider.gameObject.name == "Llave5")
+						if(hit.collider.gameObject.name == "Llave5")
 					    {
-                          INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+                          INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "ключ";
 						  else if(INICIO.Idioma == 0) Text.text ="Golden key";
 						  else if(INICIO.Idioma == 1) Text.text ="Llave dorada"; 
 						  else if(INICIO.Idioma == 2) Text.text ="Chave";
 					   }
-						if(hitupdownvechicle.collider.gameObject.name == "woodplank")
+						if(hit.collider.gameObject.name == "woodplank")
 						{
-						   INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						   INICIO.EquipoON = hit.collider.gameObject.name;
 						   GetComponent<AudioSource>().Play();
 						   if(INICIO.Idioma == 0) Text.text ="Medicine"; 
 						   else if(INICIO.Idioma == 1) Text.text ="Medicina"; 
 						   else if(INICIO.Idioma == 2) Text.text ="Medicina";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Medicina2")
+						if(hit.collider.gameObject.name == "Medicina2")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 0) Text.text ="Medicine"; 
 						  else if(INICIO.Idioma == 1) Text.text ="Medicina"; 
 						  else if(INICIO.Idioma == 2) Text.text ="Medicina";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Medicina3")
+						if(hit.collider.gameObject.name == "Medicina3")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 0) Text.text ="Medicine"; 
 						  else if(INICIO.Idioma == 1) Text.text ="Medicina";
 						  else if(INICIO.Idioma == 2) Text.text ="Medicina";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Medicina4")
+						if(hit.collider.gameObject.name == "Medicina4")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 0) Text.text ="Medicine"; 
 						  else if(INICIO.Idioma == 1) Text.text ="Medicina"; 
 						  else if(INICIO.Idioma == 2) Text.text ="Medicina";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Pilas")
+						if(hit.collider.gameObject.name == "Pilas")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 0) Text.text ="Battery";
 						  else if(INICIO.Idioma == 1) Text.text ="Pilas";
 						  else if(INICIO.Idioma == 2) Text.text ="Pilas";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Linterna")
+						if(hit.collider.gameObject.name == "Linterna")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "лампа";
 						  else if(INICIO.Idioma == 0)Text.text ="Candleless lamp"; 
 						  else if(INICIO.Idioma == 1)Text.text ="Lámpara sin vela"; 
 						  else if(INICIO.Idioma == 2)Text.text ="Sem lâmpada da vela";
 						}
-						 if(hitupdownvechicle.collider.gameObject.name == "LinternaBateria")
+						 if(hit.collider.gameObject.name == "LinternaBateria")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "Лампа со свечой";
 						  else if(INICIO.Idioma == 0) Text.text ="Lamp with candle";
 						  else if(INICIO.Idioma == 1) Text.text ="Lámpara con vela";  
 						  else if(INICIO.Idioma == 2) Text.text ="Lâmpada com vela";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Palo")
+						if(hit.collider.gameObject.name == "Palo")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "Рычаг";
 						  else if(INICIO.Idioma == 0) Text.text ="Lever"; 
 						  else if(INICIO.Idioma == 1) Text.text ="Palanca";
 						  else if(INICIO.Idioma == 2) Text.text ="Alavanca";
 						}	
-						if(hitupdownvechicle.collider.gameObject.name == "Garrafa")
+						if(hit.collider.gameObject.name == "Garrafa")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 0) Text.text ="Empty jerrycan";
 						  else if(INICIO.Idioma == 1) Text.text ="Garrafa vacía";
 						  else if(INICIO.Idioma == 2) Text.text ="Carafe vazia";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Papel")
+						if(hit.collider.gameObject.name == "Papel")
 						{
-                            INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+                            INICIO.EquipoON = hit.collider.gameObject.name;
 						    GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "Бумага";
 						  else if(INICIO.Idioma == 0) Text.text ="Paper";
 						  else if(INICIO.Idioma == 1) Text.text ="Papel"; 
 						  else if(INICIO.Idioma == 2) Text.text ="Papel";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "GarrafaTrapo")
+						if(hit.collider.gameObject.name == "GarrafaTrapo")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 0) Text.text ="Propane bomb wick"; 
 						  else if(INICIO.Idioma == 1) Text.text ="Garrafa con mecha";
 						  else if(INICIO.Idioma == 2) Text.text ="Bomba de gás propano";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Jeringa")
+						if(hit.collider.gameObject.name == "Jeringa")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 0) Text.text ="Syringe"; 
 						  else if(INICIO.Idioma == 1) Text.text ="Jeringa";
 						  else if(INICIO.Idioma == 2) Text.text ="Seringa";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Cuchillo")
+						if(hit.collider.gameObject.name == "Cuchillo")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "Нож";
 						  else if(INICIO.Idioma == 0) Text.text ="Knife";
 						  else if(INICIO.Idioma == 1) Text.text ="Cuchillo"; 
 						  else if(INICIO.Idioma == 2) Text.text ="Faca";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Guantes")
+						if(hit.collider.gameObject.name == "Guantes")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 0) Text.text ="Gloves"; 
 						  else if(INICIO.Idioma == 1) Text.text ="Guantes";
 						  else if(INICIO.Idioma == 2) Text.text ="Luvas";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "JeringaV")
+						if(hit.collider.gameObject.name == "JeringaV")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 0) Text.text ="Syringe with poison"; 
 						  else if(INICIO.Idioma == 1) Text.text ="Jeringa con veneno";
 						  else if(INICIO.Idioma == 2) Text.text ="Seringa com veneno";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Mechero")
+						if(hit.collider.gameObject.name == "Mechero")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "Более легкий";
 						  else if(INICIO.Idioma == 0) Text.text ="Lighter";
@@ -511,80 +511,80 @@ public class ToqueInvent : MonoBehaviour {
 						}
 						// A second "Palo" test also matches the same object, and its text
 						// overwrites the one set further above.
-						if(hitupdownvechicle.collider.gameObject.name == "Palo")
+						if(hit.collider.gameObject.name == "Palo")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "Железный слиток";
 						  else if(INICIO.Idioma == 0) Text.text ="Iron Bar"; 
 						  else if(INICIO.Idioma == 1) Text.text ="Barra de Hierro";
 						  else if(INICIO.Idioma == 2) Text.text ="Barra de ferro";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Tijeras")
+						if(hit.collider.gameObject.name == "Tijeras")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "Ножницы";
 						  else if(INICIO.Idioma == 0) Text.text ="Scissors"; 
 						  else if(INICIO.Idioma == 1) Text.text ="Tijeras";
 						  else if(INICIO.Idioma == 2) Text.text ="Tesoura";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Sierra")
+						if(hit.collider.gameObject.name == "Sierra")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 0) Text.text ="Saw"; 
 						  else if(INICIO.Idioma == 1) Text.text ="Sierra";
 						  else if(INICIO.Idioma == 2) Text.text ="Serra";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Cristal")
+						if(hit.collider.gameObject.name == "Cristal")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "Разбитое стекло";
 						  else if(INICIO.Idioma == 0)Text.text ="Broken Glass";
 						  else if(INICIO.Idioma == 1)Text.text ="Cristal roto"; 
 						  else if(INICIO.Idioma == 2)Text.text ="Vidro quebrado";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Barra")
+						if(hit.collider.gameObject.name == "Barra")
 						{
-                          INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+                          INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "Железный слиток";
 						  else if(INICIO.Idioma == 0) Text.text ="Iron bar";
 						  else if(INICIO.Idioma == 1) Text.text ="Barra"; 
 						  else if(INICIO.Idioma == 2) Text.text ="Alavanca";
 					    }
-						if(hitupdownvechicle.collider.gameObject.name == "TuboCar")
+						if(hit.collider.gameObject.name == "TuboCar")
 					    {
-                          INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+                          INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "Глава";
 						  else if(INICIO.Idioma == 0) Text.text ="Head";
 						  else if(INICIO.Idioma == 1) Text.text ="Tabla"; 
 						  else if(INICIO.Idioma == 2) Text.text ="Cabeça";
 					    }
-						if(hitupdownvechicle.collider.gameObject.name == "Cables")
+						if(hit.collider.gameObject.name == "Cables")
 					    {
-                          INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+                          INICIO.EquipoON = hit.collider.gameObject.name;
 							  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "Шланг";
 						  else if(INICIO.Idioma == 0) Text.text ="Hose";
 						  else if(INICIO.Idioma == 1) Text.text ="Manguera";
 						  else if(INICIO.Idioma == 2) Text.text ="Mangueira";
 					    }
-						if(hitupdownvechicle.collider.gameObject.name == "Cables2")
+						if(hit.collider.gameObject.name == "Cables2")
 					    {
-                          INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+                          INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "Кабели";
 						  else if(INICIO.Idioma == 0) Text.text ="Cables";
 						  else if(INICIO.Idioma == 1) Text.text ="Cables";
 						  else if(INICIO.Idioma == 2) Text.text ="Cables";
 					    }
-						if(hitupdownvechicle.collider.gameObject.name == "Tubo")
+						if(hit.collider.gameObject.name == "Tubo")
 						{
-                          INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+                          INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  // Each inner if/else chain belongs to the Tubo test on the same line.
 						  // The label shows the state stored in Tubo, not the object's name.
@@ -629,79 +629,79 @@ public class ToqueInvent : MonoBehaviour {
 						      else if(INICIO.Idioma == 1) Text.text ="Tubo con pólvora";
 						      else if(INICIO.Idioma == 2) Text.text ="Tubo";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Hammer")
+						if(hit.collider.gameObject.name == "Hammer")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 0) Text.text ="Hammer"; 
 						  else if(INICIO.Idioma == 1) Text.text ="Martillo"; 
 						  else if(INICIO.Idioma == 2) Text.text ="Martillo";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Azufre")
+						if(hit.collider.gameObject.name == "Azufre")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "сера";
 						  else if(INICIO.Idioma == 0) Text.text ="Sulfur"; 
 						  else if(INICIO.Idioma == 1) Text.text ="Azufre"; 
 						  else if(INICIO.Idioma == 2) Text.text ="enxofre";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Carbon")
+						if(hit.collider.gameObject.name == "Carbon")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "Углерод";
 						  else if(INICIO.Idioma == 0) Text.text ="Carbon"; 
 						  else if(INICIO.Idioma == 1) Text.text ="Carbon"; 
 						  else if(INICIO.Idioma == 2) Text.text ="Carbono";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Mask")
+						if(hit.collider.gameObject.name == "Mask")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "антигаз маска";
 						  else if(INICIO.Idioma == 0) Text.text ="Antigas Mask"; 
 						  else if(INICIO.Idioma == 1) Text.text ="Mascara Antigas";
 						  else if(INICIO.Idioma == 2) Text.text ="Mascara de gás";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Axe")
+						if(hit.collider.gameObject.name == "Axe")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "топор";
 						  else if(INICIO.Idioma == 0) Text.text ="Axe";
 						  else if(INICIO.Idioma == 1) Text.text ="Hacha";
 						  else if(INICIO.Idioma == 2) Text.text ="Machado";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "TuboTig")
+						if(hit.collider.gameObject.name == "TuboTig")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 0) Text.text ="Pipe-Scissors"; 
 						  else if(INICIO.Idioma == 1) Text.text ="Tubo-Tijeras"; 
 						  else if(INICIO.Idioma == 2) Text.text ="Tubo-Tesoura";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Sal")
+						if(hit.collider.gameObject.name == "Sal")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = string.Empty;
 						  else if(INICIO.Idioma == 0) Text.text ="Salt"; 
 						  else if(INICIO.Idioma == 1) Text.text ="Sal";
 						  else if(INICIO.Idioma == 2) Text.text ="Sal";
 						}
-						if(hitupdownvechicle.collider.gameObject.name == "Wrench")
+						if(hit.collider.gameObject.name == "Wrench")
 					    {
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "Гаечный ключ";
 						  else if(INICIO.Idioma == 0) Text.text ="Wrench";
 						  else if(INICIO.Idioma == 1) Text.text ="Llave";
 						  else if(INICIO.Idioma == 2) Text.text ="Wrench";
 					    }
-						if(hitupdownvechicle.collider.gameObject.name == "Dinamita")
+						if(hit.collider.gameObject.name == "Dinamita")
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text ="ракета";
 						  else if(INICIO.Idioma == 0) Text.text ="Rocket"; 
@@ -710,18 +710,18 @@ public class ToqueInvent : MonoBehaviour {
 						}
 						// The same Tape counter decides which label shows: the "Tape" object only
 						// while Tape is 1, and "Cubo Agua" only while Tape is 2.
-						if(hitupdownvechicle.collider.gameObject.name == "Tape" && INICIO.Tape == 1)
+						if(hit.collider.gameObject.name == "Tape" && INICIO.Tape == 1)
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 3) Text.text = "рычаг";
 						  else if(INICIO.Idioma == 0) Text.text ="Lever";
 						  else if(INICIO.Idioma == 1) Text.text ="Palanca"; 
 						  else if(INICIO.Idioma == 2) Text.text ="Alavanca";
 						}
-						if(hitupdownvechicle.collider.gameObject.name=="Cubo Agua" && INICIO.Tape == 2)
+						if(hit.collider.gameObject.name=="Cubo Agua" && INICIO.Tape == 2)
 						{
-						  INICIO.EquipoON = hitupdownvechicle.collider.gameObject.name;
+						  INICIO.EquipoON = hit.collider.gameObject.name;
 						  GetComponent<AudioSource>().Play();
 						  if(INICIO.Idioma == 0) Text.text ="Cubo con agua"; 
 						  else if(INICIO.Idioma == 1) Text.text ="Cubo con agua";
@@ -732,23 +732,22 @@ public class ToqueInvent : MonoBehaviour {
 						// prompt's KO and OK are read here, on touch Began.
 						if(INICIO.Seguro ==true)
 						{
-							// Cancel puts the selected object back at the hit point, keeping its
-							// z. The hit's point.y is stored in the field named z.
-							if(hitupdownvechicle.collider.gameObject.name == "KO")
+							// Cancel puts the selected object back at the hit point, keeping its z.
+							if(hit.collider.gameObject.name == "KO")
 						     {
 							 GetComponent<AudioSource>().Play();
 							 INICIO.Seguro = false;
 							 INICIO.Eliminar =false;
-							 x = hitupdownvechicle.point.x; 
-                             z = hitupdownvechicle.point.y; 
+							 x = hit.point.x; 
+                             y = hit.point.y; 
 							 // A tray or inventory button tap may have cleared the selection.
 							 if(Arrows != null){
 							 Arrows.transform.position = new Vector3(x,Arrows.transform.position.y,Arrows.transform.position.z);
-							 Arrows.transform.position = new Vector3(Arrows.transform.position.x,z,Arrows.transform.position.z);
+							 Arrows.transform.position = new Vector3(Arrows.transform.position.x,y,Arrows.transform.position.z);
 							 }
 							 return;
 						     }
-						   if(hitupdownvechicle.collider.gameObject.name == "OK")
+						   if(hit.collider.gameObject.name == "OK")
 						  { 
 							 GetComponent<AudioSource>().Play();
 							 INICIO.Seguro = false;
@@ -778,7 +777,7 @@ public class ToqueInvent : MonoBehaviour {
 						  }
 						// The first press of the inventory button while BtnInvet is on clears
 						// ESPERA and BtnInvet, unless a combine error is showing.
-						if(INICIO.BtnInvet ==true && hitupdownvechicle.collider.gameObject.name == "BotonInventario" && INICIO.Error3 ==false)
+						if(INICIO.BtnInvet ==true && hit.collider.gameObject.name == "BotonInventario" && INICIO.Error3 ==false)
 						{
 						  GetComponent<AudioSource>().Play();
 						  INICIO.ESPERA =false;
@@ -788,7 +787,7 @@ public class ToqueInvent : MonoBehaviour {
 						  // While BtnInvet is false, nothing past this line runs on Began: no tray
 						  // or object selection.
 						  if(INICIO.BtnInvet ==false){return;}
-						  if(hitupdownvechicle.collider.gameObject.name == "BotonInventario")
+						  if(hit.collider.gameObject.name == "BotonInventario")
 						{
 						  GetComponent<AudioSource>().Play();
 						  Arrows = null;
@@ -796,8 +795,8 @@ public class ToqueInvent : MonoBehaviour {
 						}
 						  // Tapping a tray clears the selection. Tapping an Objeto selects it for
 						  // dragging, and any other hit keeps the current selection.
-						  if(hitupdownvechicle.collider.gameObject.tag == "Bandeja"){ Arrows = null;return;}
-						  if(hitupdownvechicle.collider.gameObject.tag == "Objeto"){Arrows = hitupdownvechicle.collider.gameObject;}
+						  if(hit.collider.gameObject.tag == "Bandeja"){ Arrows = null;return;}
+						  if(hit.collider.gameObject.tag == "Objeto"){Arrows = hit.collider.gameObject;}
 						
 				 }		
 				
@@ -812,15 +811,15 @@ public class ToqueInvent : MonoBehaviour {
 				   // The object only follows the finger while the ray hits an Objeto or a Bandeja.
 				   // Elsewhere it stays where it last was.
 				   if(Arrows != null && Arrows.tag == "Objeto")
-				   if((hitupdownvechicle.collider.gameObject.tag == "Objeto" || hitupdownvechicle.collider.gameObject.tag == "Bandeja"))
+				   if((hit.collider.gameObject.tag == "Objeto" || hit.collider.gameObject.tag == "Bandeja"))
 				   {
 					   Mov = true;
 					   // The hit's x and y become the object's x and y, and its z is kept, so the
 					   // drag stays in the object's own depth plane.
-					   x = hitupdownvechicle.point.x; 
-                       z = hitupdownvechicle.point.y; 
+					   x = hit.point.x; 
+                       y = hit.point.y; 
 					   Arrows.transform.position = new Vector3(x,Arrows.transform.position.y,Arrows.transform.position.z);
-					   Arrows.transform.position = new Vector3(Arrows.transform.position.x,z,Arrows.transform.position.z);
+					   Arrows.transform.position = new Vector3(Arrows.transform.position.x,y,Arrows.transform.position.z);
 				   }
 				   
 				}				

@@ -12,11 +12,11 @@ public class scrolltextura : UnityEngine.MonoBehaviour
     public virtual void Update()
     {
         // The offset grows with game time: at the default speed of 1, after 2.5 s it is (2.5, 0).
-        var a = UnityEngine.Time.time * this.scrollSpeed;
+        var offset = UnityEngine.Time.time * this.scrollSpeed;
 
         // rend.material is this renderer's own copy, so other objects do not scroll.
-        this.rend.material.SetTextureOffset("_MainTex", new UnityEngine.Vector2(a, 0));
-        this.rend.material.SetTextureOffset("_BumpMap", new UnityEngine.Vector2(a, 0));
+        this.rend.material.SetTextureOffset("_MainTex", new UnityEngine.Vector2(offset, 0));
+        this.rend.material.SetTextureOffset("_BumpMap", new UnityEngine.Vector2(offset, 0));
     }
 
     public virtual void Main()

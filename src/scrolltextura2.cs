@@ -12,11 +12,11 @@ public class scrolltextura2 : UnityEngine.MonoBehaviour
     public virtual void Update()
     {
         // The offset grows with game time: at the default speed of 1, after 2.5 s it is (0, 2.5).
-        var a = UnityEngine.Time.time * this.scrollSpeed;
+        var offset = UnityEngine.Time.time * this.scrollSpeed;
 
         // rend.material is this renderer's own copy, so other objects do not scroll.
-        this.rend.material.SetTextureOffset("_MainTex", new UnityEngine.Vector2(0, a));
-        this.rend.material.SetTextureOffset("_BumpMap", new UnityEngine.Vector2(0, a));
+        this.rend.material.SetTextureOffset("_MainTex", new UnityEngine.Vector2(0, offset));
+        this.rend.material.SetTextureOffset("_BumpMap", new UnityEngine.Vector2(0, offset));
     }
 
     public virtual void Main()

@@ -874,10 +874,10 @@ public partial class toque : MonoBehaviour
 											if (INICIO.TocarI == "Left" && INICIO.TocarF == "Front" && INICIO.TocarD == string.Empty && INICIO.TocarB == string.Empty)
 											{
 												INICIO.GAS = true;
-												float z = 0f;
+												float pitch = 0f;
 												if (Camera.main != null)
 												{
-													z = Camera.main.gameObject.transform.eulerAngles.x;
+													pitch = Camera.main.gameObject.transform.eulerAngles.x;
 												}
 												if (hitInfo.collider.gameObject.name == "FlechaCSI")
 												{
@@ -890,12 +890,12 @@ public partial class toque : MonoBehaviour
 												// With ||, this test is true for every angle, so the
 												// /6 branch always runs first. The window test below
 												// then overrides SPEED.
-												if (z >= 280f || z <= 320f)
+												if (pitch >= 280f || pitch <= 320f)
 												{
 													INICIO.SPEED = Load.arrowangle / 6f;
 													Arrows.GetComponent<Animator>().speed = Load.arrowangle / 6f;
 												}
-												else if (z >= 300f || z <= 345f)
+												else if (pitch >= 300f || pitch <= 345f)
 												{
 													INICIO.SPEED = Load.arrowangle / 10f;
 													Arrows.GetComponent<Animator>().speed = Load.arrowangle / 10f;
@@ -907,12 +907,12 @@ public partial class toque : MonoBehaviour
 												// As for front-right: 300..320 gives /3 and 280..300
 												// gives /1.9; outside both, SPEED falls back to
 												// Load.speedrun.
-												if (z > 300f && z < 320f)
+												if (pitch > 300f && pitch < 320f)
 												{
 													INICIO.SPEED = Load.arrowangle / 3f;
 													Arrows.GetComponent<Animator>().speed = Load.arrowangle / 2f;
 												}
-												else if (z > 280f && z < 300f)
+												else if (pitch > 280f && pitch < 300f)
 												{
 													INICIO.SPEED = Load.arrowangle / 1.9f;
 													Arrows.GetComponent<Animator>().speed = Load.arrowangle / 2f;
