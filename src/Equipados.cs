@@ -27,7 +27,7 @@ public class Equipados : MonoBehaviour
     public GameObject[] Objs;
 
     [NonSerialized]
-    public new static GameObject NADAs;
+    public static GameObject NADAs;
 
     public GameObject MenuBtn;
 
@@ -36,13 +36,13 @@ public class Equipados : MonoBehaviour
     /// <summary>
     /// Update's main block waits on listo, so for the first 0.1 s only the menu toggles run.
     /// </summary>
-    public virtual new System.Collections.IEnumerator Start()
+    public virtual System.Collections.IEnumerator Start()
     {
         yield return new WaitForSeconds(0.1f);
         listo = true;
     }
 
-    public virtual new void Update()
+    public virtual void Update()
     {
         // Exactly one of MenuBtn and Menu is active at a time.
         if (!INICIO.MENU)
@@ -135,7 +135,7 @@ public class Equipados : MonoBehaviour
         }
     }
 
-    public virtual new void Main()
+    public virtual void Main()
     {
     }
 }

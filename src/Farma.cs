@@ -24,11 +24,11 @@ public class Farma : MonoBehaviour
         rot = Quaternion.identity;
     }
 
-    public virtual new void Start()
+    public virtual void Start()
     {
     }
 
-    public virtual new void Update()
+    public virtual void Update()
     {
         if (INICIO.INTER[31] == 0){
             V1.SetActive( true);
@@ -58,14 +58,14 @@ public class Farma : MonoBehaviour
         }
     }
 
-    public virtual new System.Collections.IEnumerator sper()
+    public virtual System.Collections.IEnumerator sper()
     {
         yield return new WaitForSeconds(0.3f);
         V1.SetActive( false);
         V2.SetActive( false);
     }
 
-    public virtual new void Main()
+    public virtual void Main()
     {
     }
 }

@@ -4,24 +4,24 @@ using UnityEngine;
 [Serializable]
 public class Finzombie : MonoBehaviour
 {
-    public virtual new void Start()
+    public virtual void Start()
     {
     }
 
-    public virtual new void Update()
+    public virtual void Update()
     {
         // Once any Finzombie sets Vision to 3, every instance destroys its own object on its next
         // Update.
         if(INICIO.Vision == 3) UnityEngine.Object.Destroy(base.gameObject);
     }
 
-    public virtual new void OnTriggerStay(Collider other)
+    public virtual void OnTriggerStay(Collider other)
     {
         // Only a collider named exactly "Zombie" triggers this.
         if(other.name == "Zombie") INICIO.Vision = 3;
     }
 
-    public virtual new void Main()
+    public virtual void Main()
     {
     }
 }

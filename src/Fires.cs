@@ -22,7 +22,7 @@ public class Fires : MonoBehaviour
 
     public bool Fin;
 
-    public virtual new void Start()
+    public virtual void Start()
     {
         if (INICIO.GarrafaTrapo == 2) Garrafa.SetActive( false);
         if (INICIO.GarrafaTrapo == 3){
@@ -41,7 +41,7 @@ public class Fires : MonoBehaviour
         }
     }
 
-    public virtual new void Update()
+    public virtual void Update()
     {
         // Stages 0 and 1 and below show the unlit fire spot without the bottle.
         if (INICIO.GarrafaTrapo <= 1){
@@ -75,7 +75,7 @@ public class Fires : MonoBehaviour
         }
     }
 
-    public virtual new void Main()
+    public virtual void Main()
     {
     }
 }

@@ -17,7 +17,7 @@ public class Generar : MonoBehaviour
         rot = Quaternion.identity;
     }
 
-    public virtual new void Update()
+    public virtual void Update()
     {
         // "VIDEO" spawns once and then deactivates itself, which stops its Update.
         if (base.gameObject.name == "VIDEO"){
@@ -54,7 +54,7 @@ public class Generar : MonoBehaviour
         }
     }
 
-    public virtual new void Main()
+    public virtual void Main()
     {
     }
 }

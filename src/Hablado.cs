@@ -8,11 +8,11 @@ public class Hablado : MonoBehaviour
 
     public GameObject KO;
 
-    public virtual new void Start()
+    public virtual void Start()
     {
     }
 
-    public virtual new void Update()
+    public virtual void Update()
     {
         // OK shows while Habla is below 2 and KO from 2 upward. Only one is visible at a time.
         if (INICIO.Habla < 2){
@@ -25,7 +25,7 @@ public class Hablado : MonoBehaviour
         }
     }
 
-    public virtual new void Main()
+    public virtual void Main()
     {
     }
 }

@@ -14,11 +14,11 @@ public class Idioma : MonoBehaviour
 
     public GameObject Idiomas3;
 
-    public virtual new void Start()
+    public virtual void Start()
     {
     }
 
-    public virtual new void Update()
+    public virtual void Update()
     {
         // Reward at stage 2 while Equipo1 is named "Cables2": Cables2 becomes 2 and Mascara 1,
         // reapplied every frame. Equipo1 must be non-null whenever Habla is 2.
@@ -141,7 +141,7 @@ public class Idioma : MonoBehaviour
         }
     }
 
-    public virtual new void Main()
+    public virtual void Main()
     {
     }
 }

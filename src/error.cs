@@ -4,7 +4,7 @@ using UnityEngine;
 [Serializable]
 public class error : MonoBehaviour
 {
-    public virtual new void Start()
+    public virtual void Start()
     {
     }
 
@@ -12,12 +12,12 @@ public class error : MonoBehaviour
     /// Copies INICIO.error into this object's TextMesh each frame. A TextMesh component is
     /// required.
     /// </summary>
-    public virtual new void Update()
+    public virtual void Update()
     {
         GetComponent<TextMesh>().text = INICIO.error;
     }
 
-    public virtual new void Main()
+    public virtual void Main()
     {
     }
 }

@@ -4,11 +4,11 @@ using UnityEngine;
 [Serializable]
 public class escondido : MonoBehaviour
 {
-    public virtual new void Start()
+    public virtual void Start()
     {
     }
 
-    public virtual new void Update()
+    public virtual void Update()
     {
         // The collider is off only while INTER[55] is 0, the light is off and BAJA is true. Any
         // other state turns it back on every frame.
@@ -22,7 +22,7 @@ public class escondido : MonoBehaviour
         }
     }
 
-    public virtual new void Main()
+    public virtual void Main()
     {
     }
 }

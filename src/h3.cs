@@ -4,19 +4,19 @@ using UnityEngine;
 [Serializable]
 public class h3 : MonoBehaviour
 {
-    public virtual new void Start()
+    public virtual void Start()
     {
     }
 
     /// <summary>
     /// Shows INICIO.h3 on this TextMesh each frame. Idioma writes the text.
     /// </summary>
-    public virtual new void Update()
+    public virtual void Update()
     {
         GetComponent<TextMesh>().text = INICIO.h3;
     }
 
-    public virtual new void Main()
+    public virtual void Main()
     {
     }
 }
