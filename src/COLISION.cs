@@ -19,10 +19,6 @@ public class COLISION : MonoBehaviour
     /// </summary>
     public float Alto = 2.14f;
     public CapsuleCollider Control;
-    public COLISION()
-    : base()
-    {
-    }
     public virtual void Start()
     {
     }

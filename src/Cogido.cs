@@ -5,9 +5,6 @@ using UnityEngine.SceneManagement;
 [Serializable]
 public class Cogido : MonoBehaviour
 {
-    public Cogido()
-    {
-    }
     public virtual void Start()
     {
     }

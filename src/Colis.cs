@@ -5,9 +5,6 @@ using UnityEngine.SceneManagement;
 [Serializable]
 public class Colis : MonoBehaviour
 {
-    public Colis()
-    {
-    }
     public virtual void Start()
     {
     }

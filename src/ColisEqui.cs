@@ -5,9 +5,6 @@ using UnityEngine;
 [Serializable]
 public class ColisEqui : MonoBehaviour
 {
-    public ColisEqui()
-    {
-    }
     public virtual void Start()
     {
     }

@@ -16,8 +16,4 @@ public class QuitCerrado : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public QuitCerrado()
-    {
-    }
 }

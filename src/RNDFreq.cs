@@ -15,8 +15,4 @@ public class RNDFreq : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public RNDFreq()
-    {
-    }
 }

@@ -16,8 +16,4 @@ public class ReiniDoors : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public ReiniDoors()
-    {
-    }
 }

@@ -15,8 +15,4 @@ public class Resolucion : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public Resolucion()
-    {
-    }
 }

@@ -17,8 +17,4 @@ public class RetadroAct : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public RetadroAct()
-    {
-    }
 }

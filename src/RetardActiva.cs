@@ -22,8 +22,4 @@ public class RetardActiva : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public RetardActiva()
-    {
-    }
 }

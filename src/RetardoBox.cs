@@ -21,8 +21,4 @@ public class RetardoBox : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public RetardoBox()
-    {
-    }
 }

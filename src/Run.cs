@@ -18,8 +18,4 @@ public class Run : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public Run()
-    {
-    }
 }

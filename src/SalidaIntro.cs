@@ -15,8 +15,4 @@ public class SalidaIntro : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public SalidaIntro()
-    {
-    }
 }

@@ -37,8 +37,4 @@ public class Save : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public Save()
-    {
-    }
 }

@@ -24,8 +24,4 @@ public class Seguir : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public Seguir()
-    {
-    }
 }

@@ -26,8 +26,4 @@ public class SelectSprite : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public SelectSprite()
-    {
-    }
 }

@@ -31,8 +31,4 @@ public class Shadowss : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public Shadowss()
-    {
-    }
 }

@@ -20,8 +20,4 @@ public class ShadowssON : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public ShadowssON()
-    {
-    }
 }

@@ -14,8 +14,4 @@ public class SpriteHand : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public SpriteHand()
-    {
-    }
 }

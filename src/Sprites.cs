@@ -42,8 +42,4 @@ public class Sprites : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public Sprites()
-    {
-    }
 }

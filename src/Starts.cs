@@ -105,8 +105,4 @@ public class Starts : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public Starts()
-    {
-    }
 }

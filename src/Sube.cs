@@ -28,8 +28,4 @@ public class Sube : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public Sube()
-    {
-    }
 }

@@ -32,8 +32,4 @@ public class SubeBaja : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public SubeBaja()
-    {
-    }
 }

@@ -63,8 +63,4 @@ public class Tocar : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public Tocar()
-    {
-    }
 }

@@ -25,8 +25,4 @@ public class quitaSold : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public quitaSold()
-    {
-    }
 }

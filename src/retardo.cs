@@ -33,8 +33,4 @@ public class retardo : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public retardo()
-    {
-    }
 }
