@@ -26,7 +26,7 @@ public class Load : MonoBehaviour
 		// The fixed 1136x640 size is kept in static fields for other scripts to read.
 		Ancho = 1136;
 		Alto = 640;
-		Screen.SetResolution(1136, 640, true);
+		Screen.SetResolution(Ancho, Alto, true);
 		yield return new WaitForSeconds(1);
 		Ruta = Path.Combine(Application.persistentDataPath, "sth/");
 		GetComponent<Animator>().enabled = true;
@@ -45,7 +45,7 @@ public class Load : MonoBehaviour
 		INICIO.FirstLoad = true;
 		INICIO.Cargar = true;
 		yield return new WaitForSeconds(1);
-		Screen.SetResolution(1136, 640, true);
+		Screen.SetResolution(Ancho, Alto, true);
 		yield return new WaitForSeconds(0.1f);
 		Carg.SetActive(true);
 		// -1 equals SleepTimeout.NeverSleep, which keeps the screen on while loading.
